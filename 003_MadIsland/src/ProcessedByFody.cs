@@ -1,0 +1,7 @@
+/// <summary>
+/// Records which Fody and Costura builds processed this assembly.
+/// </summary>
+internal class ProcessedByFody {
+    internal const string FodyVersion = "4.0.2.0";
+    internal const string Costura = "3.3.2.0";
+}

@@ -1,0 +1,28 @@
+using RogueData.Interfaces;
+
+namespace RogueData.ECS
+{
+    public class AttributeTransfer : RogueComponent
+    {
+        public Attributes FromStats { get; set; }
+        public Attributes ToStats { get; set; }
+        public AttributeType Type { get; set; }
+        public int Value { get; set; }
+    }
+
+    public static class StatTransferExtensions
+    {
+        public static void TranserStat(this IRogueEntity from, IRogueEntity to, AttributeType type, int value)
+        {
+            // Added to the source entity. It keeps references to both entities' Attributes
+            // components, not copies of their values.
+            from.AddComponent(new AttributeTransfer
+            {
+                FromStats = from.GetComponent<Attributes>(),
+                ToStats = to.GetComponent<Attributes>(),
+                Type = type,
+                Value = value
+            });
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using MelriTec;
+using Microsoft.Xna.Framework;
+using Nez;
+using RogueData.Extensions;
+using RogueData.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace RogueData.ECS
+{
+	public static class EntitySpawnerExtensions
+	{
+		public static IEnumerable<IRogueEntity> Activate(this EntitySpawner spawner)
+		{
+			var spawned = new List<IRogueEntity>();
+			var spawnerEntity = spawner.Entity;
+			var game = Core.services.GetService<IRogueMain>();
+			var spawnPoint = spawnerEntity.Position;
+
+			// Random placement picks one of the eight neighbours that is on the map and holds only
+			// pass-through entities. When none is free, the spawner's own tile is used.
+			if (spawner.LocationType == RogueCore.SpawnLocationType.Random)
+			{
+				var freePoints = new List<Point>();
+
+				for (var first = -1; first <= 1; ++first)
+				{
+					for (var second = -1; second <= 1; ++second)
+					{
+						if (first != 0 || second != 0)
+						{
+							var direction = new Point(first, second);
+							var point = spawnerEntity.Position + direction;
+
+							if (!point.IsOutsideMap() && point.GetEntities().All(e => e.IsInteractionTypeOf(InteractionTypes.PassThrough)))
+							{
+								freePoints.Add(spawnerEntity.Position + direction);
+							}
+						}
+					}
+				}
+
+				if (freePoints.Any())
+				{
+					spawnPoint = freePoints.RandomElement(Random.random);
+				}
+			}
+
+			// A TriggerChance of 0 means always spawn, not never.
+			if (spawner.TriggerChance == 0 || Random.chance(spawner.TriggerChance))
+			{
+				spawned.Add(game.Game.AddRandomEntityFromThings(spawner.Identifier, spawner.Level, location: spawnPoint));
+			}
+
+			// Holds at most one entity.
+			return spawned;
+		}
+	}
+}

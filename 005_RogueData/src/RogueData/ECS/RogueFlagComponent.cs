@@ -1,0 +1,13 @@
+namespace RogueData.ECS
+{
+    [EcsManagerTrack]
+    public class RogueFlagComponent : RogueComponent
+    {
+        /// <summary>
+        /// Carries no data; having the component is the flag.
+        /// </summary>
+        public RogueFlagComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Linq;
+using RogueData.Extensions;
+using RogueData.Interfaces;
+
+namespace RogueData.ECS
+{
+	public class SpawnerSystem : RogueSystem
+	{
+		public SpawnerSystem(IRogueGame game)
+			: base(game, EcsMatcherType.Any, typeof(EntitySpawner), typeof(EffectSpawner))
+		{
+		}
+
+		protected override void Process(IRogueEntity entity)
+		{
+			// Iterates copies, so Activate may change components without disturbing the loop.
+			// Entity spawners run before effect spawners.
+			var spawners = entity.GetComponents<EntitySpawner>(false).ToList();
+			for (var i = 0; i < spawners.Count; i++)
+			{
+				EntitySpawner spawner = spawners[i];
+				if (spawner.CheckActivator())
+					spawner.Activate();
+			}
+
+			var effects = entity.GetComponents<EffectSpawner>(false).ToList();
+			for (var i = 0; i < effects.Count; i++)
+			{
+				EffectSpawner spawner = effects[i];
+				if (spawner.CheckActivator())
+					spawner.Activate();
+			}
+		}
+	}
+}
