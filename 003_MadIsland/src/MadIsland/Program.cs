@@ -10,6 +10,7 @@ namespace MadIsland
         [STAThread]
         static void Main()
         {
+            Costura.AssemblyLoader.Attach();
             using var game = new MadIslandMain();
             game.Run();
         }
