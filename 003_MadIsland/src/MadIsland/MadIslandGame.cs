@@ -352,7 +352,7 @@ namespace MadIsland
                 .ToList();
             // The seed comes from the entrance position string plus the game seed, so the layout
             // depends on which island tile was entered.
-            newLevel.Seed = $"{fromEntityPos.X}{fromEntityPos.Y}".GetHashCode() + Nez.Random.getSeed();
+            newLevel.Seed = $"{fromEntityPos.X}{fromEntityPos.Y}".GetStableHashCode() + Nez.Random.getSeed();
 
             // Threat by distance from the volcano: under 6 gives 4, 6 to under 10 gives 3, 10 to
             // under 20 gives 2, and 20 or more gives 1. For example, distance 8 gives threat 3 and
@@ -509,7 +509,7 @@ namespace MadIsland
             // Between 0 and 4 crystals are placed. They are drawn from tiles still free after
             // monsters were placed.
             var crystalCount = Nez.Random.nextInt(5);
-            var crystalTiles = availableTiles.RandomElements(crystalCount).ToList();
+            var crystalTiles = availableTiles.RandomElements(crystalCount, Nez.Random.random).ToList();
             foreach (var tile in crystalTiles)
             {
                 var crystalType = (CrystalType)Nez.Random.nextInt(4);
@@ -616,6 +616,7 @@ namespace MadIsland
         protected override IEnumerable<IRogueSystem> CreateSystems()
         {
             yield return new InputSystem(this);
+            yield return new ReplayInputSystem(this);
             yield return new PlayerTargetingSystem(this);
             yield return new AiSystem(this);
             yield return new MovementSystem(this);

@@ -20,7 +20,7 @@ namespace RogueCore
         /// index list is [0,1,1,1], so the second item is chosen 3 times in 4. A zero weight is
         /// never picked, and a negative weight throws from Enumerable.Repeat.
         /// </summary>
-        public static ThingFactoryItem GetRandomThing(IReadOnlyList<ThingFactoryItem> factoryItems)
+        public static ThingFactoryItem GetRandomThing(this IReadOnlyList<ThingFactoryItem> factoryItems)
         {
             var itemList = new List<int>();
             for (var i = 0; i < factoryItems.Count; i++)

@@ -48,7 +48,7 @@ namespace RogueCore
             Seed = seed;
             // Every later Nez.Random draw (tile picks, name shuffles, actor start times) comes
             // from this seed, so a replay matches only if the draws happen in the same order.
-            Nez.Random.setSeed(seed.GetHashCode());
+            Nez.Random.setSeed(seed.GetStableHashCode());
 
             _main = main;
             EcsManager = new RogueEcsManager(this);
@@ -659,17 +659,17 @@ namespace RogueCore
 
         #region Helpers
 
-        public void ShowInfoWindow(string line, WindowPosition screenPosition, WindowLifetime windowLifetime = WindowLifetime.UntilOwnerChanged)
+        public void ShowInfoWindow(string line, WindowPosition screenPosition = WindowPosition.Top, WindowLifetime windowLifetime = WindowLifetime.UntilClosed)
         {
             _gameplayVM.ShowInfoWindow(line, screenPosition, windowLifetime);
         }
 
-        public void ShowInfoWindow(string line, Vector2 position, WindowLifetime windowLifetime = WindowLifetime.UntilOwnerChanged)
+        public void ShowInfoWindow(string line, Vector2 position, WindowLifetime windowLifetime = WindowLifetime.UntilClosed)
         {
             _gameplayVM.ShowInfoWindow(line, position, windowLifetime);
         }
 
-        public void ShowInfoWindow(IEnumerable<string> lines, Vector2 position, WindowLifetime windowLifetime = WindowLifetime.UntilOwnerChanged)
+        public void ShowInfoWindow(IEnumerable<string> lines, Vector2 position, WindowLifetime windowLifetime = WindowLifetime.UntilClosed)
         {
             _gameplayVM.ShowInfoWindow(lines, position, windowLifetime);
         }

@@ -293,7 +293,7 @@ namespace RogueCore
                 // The game becomes the active Nez scene. Setting Playing enables the game-over
                 // check in update.
                 scene = this._game;
-                this.GameState = GameState.Playing;
+                this.GameState = GameState.Gameplay;
             }
         }
 
@@ -347,7 +347,7 @@ namespace RogueCore
         {
             // Only a running game is checked. After GameOver nothing here runs until a new game
             // sets Playing.
-            if (this.GameState != GameState.Playing)
+            if (this.GameState != GameState.Gameplay)
             {
                 return;
             }

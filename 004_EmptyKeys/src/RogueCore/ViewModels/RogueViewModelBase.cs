@@ -94,14 +94,14 @@ namespace RogueCore.ViewModels
             this._currentInfoWindow.SetText(lines);
             this._currentInfoWindow.IsVisible = true;
 
-            // Game-lifetime windows are always added. Timed windows are added only when a save
+            // Windows kept until closed are always added. Timed windows are added only when a save
             // file exists.
-            if (windowLifetime == WindowLifetime.Game || GameData.HasSaveFile())
+            if (windowLifetime == WindowLifetime.UntilClosed || GameData.HasSaveFile())
             {
                 this.Windows.Add(this._currentInfoWindow);
             }
 
-            if (windowLifetime != WindowLifetime.Game)
+            if (windowLifetime != WindowLifetime.UntilClosed)
             {
                 // The lifetime value is the delay in seconds, so 3 hides the window after 3 s.
                 Core.schedule(

@@ -255,7 +255,7 @@ namespace RogueData.ECS
                     quantity = collectible.Quantity;
                 }
 
-                if (mod.ModificationType == ValueModificationType.Sum)
+                if (mod.ModificationType == ValueModificationType.Additive)
                 {
                     sum += mod.Value * quantity;
                 }

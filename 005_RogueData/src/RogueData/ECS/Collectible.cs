@@ -1,3 +1,4 @@
+using RogueData.Extensions;
 using RogueData.Interfaces;
 
 namespace RogueData.ECS

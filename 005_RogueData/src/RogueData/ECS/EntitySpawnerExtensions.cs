@@ -19,7 +19,7 @@ namespace RogueData.ECS
 
 			// Random placement picks one of the eight neighbours that is on the map and holds only
 			// pass-through entities. When none is free, the spawner's own tile is used.
-			if (spawner.LocationType == RogueCore.SpawnLocationType.Random)
+			if (spawner.LocationType == RogueCore.SpawnLocationType.Scatter)
 			{
 				var freePoints = new List<Point>();
 
@@ -49,7 +49,7 @@ namespace RogueData.ECS
 			// A TriggerChance of 0 means always spawn, not never.
 			if (spawner.TriggerChance == 0 || Random.chance(spawner.TriggerChance))
 			{
-				spawned.Add(game.Game.AddRandomEntityFromThings(spawner.Identifier, spawner.Level, location: spawnPoint));
+				spawned.Add(game.Game.AddRandomEntityFromThings(spawner.Identifier, spawner.Level, position: spawnPoint));
 			}
 
 			// Holds at most one entity.

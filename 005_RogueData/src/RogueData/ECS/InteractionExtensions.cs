@@ -35,7 +35,7 @@ namespace RogueData.ECS
 				return true;
 
 			var canInteract = false;
-			var targetInteractions = target.GetComponents<Interaction>(silent: false);
+			var targetInteractions = target.GetComponents<Interaction>(includeDerivedTypes: false);
 
 			if (targetInteractions.IsEmpty())
 			{
@@ -86,7 +86,7 @@ namespace RogueData.ECS
 			if (types.HasAllFlags(InteractionTypes.All))
 				return true;
 
-			return entity.GetComponents<Interaction>(silent: false)
+			return entity.GetComponents<Interaction>(includeDerivedTypes: false)
 				.Any(i => i.IsTypeOf(types));
 		}
 

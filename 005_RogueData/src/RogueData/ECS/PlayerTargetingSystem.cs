@@ -34,6 +34,46 @@ namespace RogueData.ECS
 			_defaultColor = Game.Settings.ForegroundColor;
 		}
 
+		/// <summary>
+		/// A second RangeAction press fires and ends targeting. Otherwise the cursor is set up on
+		/// the first update and then follows the requested steps.
+		/// </summary>
+		protected override void Process(IRogueEntity entity)
+		{
+			var targeting = entity.GetComponent<Targeting>();
+			if (targeting.CancelTargeting)
+			{
+				ProcessRangedAttack(entity, targeting);
+				CancelTargeting(targeting);
+				return;
+			}
+
+			if (!_isTargeting)
+			{
+				_isTargeting = true;
+				InitializeTargeting(targeting);
+			}
+
+			var step = CheckForNewAimOffset(entity, targeting);
+			if (step != Point.Zero)
+			{
+				targeting.AimOffset += step;
+				var target = (entity.Position + targeting.AimOffset).GetEntities(InteractionTypes.Damageable | InteractionTypes.Collectible).FirstOrDefault();
+				if (target != null)
+				{
+					SetTarget(target, targeting, entity.EquippedRangedWeapons().Any());
+				}
+				else
+				{
+					// Nothing to describe on this tile.
+					targeting.Color = _defaultColor;
+					Game.HideInfoWindow();
+				}
+			}
+
+			ResolveTargeting(entity, targeting);
+		}
+
 		public void CancelTargeting(Targeting targeting)
 		{
 			targeting.Entity.RemoveComponent(targeting);

@@ -51,7 +51,7 @@ namespace RogueData.ECS
 			if (quest.ShowMessage && !Game.IsPaused)
 			{
 				var messages = new List<string>();
-				if (quest.ProgressState == QuestProgress.Ready)
+				if (quest.ProgressState == QuestProgress.NotStarted)
 					messages.Add(quest.StartMessage ?? "Need 'Start' message");
 				else if (quest.ProgressState == QuestProgress.Started)
 					messages.Add(quest.IsStartedMessage ?? "Need 'Is started' message");
@@ -80,7 +80,7 @@ namespace RogueData.ECS
 					{
 						// Only a Ready quest is accepted; closing a Started or Completed message
 						// just dismisses it. Cancel accepts too.
-						if (questMessage.ProgressState == QuestProgress.Ready)
+						if (questMessage.ProgressState == QuestProgress.NotStarted)
 						{
 							var questTracker = questMessage.CreateQuestTracker();
 							Game.Player.AddComponent(questTracker);
@@ -104,7 +104,7 @@ namespace RogueData.ECS
 			foreach (var questTracker in questTrackers)
 			{
 				var quest = _questsById[questTracker.QuestId];
-				if (quest.Type == QuestType.Find)
+				if (quest.Type == QuestType.Fetch)
 				{
 					var questTarget = questTargets.FirstOrDefault(qt => qt.QuestId == quest.Id);
 					if (questTarget != null)

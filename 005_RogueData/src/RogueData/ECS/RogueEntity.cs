@@ -27,9 +27,9 @@ namespace RogueData.ECS
 
         Guid IRogueEntity.Id => _id;
         
-        string IRogueEntity.Name { get; set; }
+        public string Name { get; set; }
 
-        string IRogueEntity.Taxonomy { get; set; }
+        public string Taxonomy { get; set; }
 
         /// <summary>
         /// This is queried from the component manager on each access, not stored on the entity.
@@ -47,7 +47,7 @@ namespace RogueData.ECS
             set => _isEnabled = value;
         }
 
-       Point IRogueEntity.Position
+       public Point Position
        {
             get => _position;
             // The new position is stored before the level is told, and the old one is passed

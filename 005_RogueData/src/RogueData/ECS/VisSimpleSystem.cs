@@ -33,7 +33,7 @@ namespace RogueData.ECS
             }
             _lastDisplayables.Clear();
 
-            var entities = entity.GetSurroundingEntities(InteractionTypes.All, awareness: entity.Awareness());
+            var entities = entity.GetSurroundingEntities(InteractionTypes.All, radius: entity.Awareness());
 
             foreach (IRogueEntity e in entities)
             {

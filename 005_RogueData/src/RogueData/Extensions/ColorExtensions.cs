@@ -37,7 +37,7 @@ namespace RogueData.Extensions
         /// Lerps from sourceValue*minFraction up to sourceValue. With minFraction 0, 200 at
         /// fraction 0.5 gives 100. The fractional part is truncated.
         /// </summary>
-        public static int GetAdjustedColorValue(byte sourceValue, float minFraction, float fraction)
+        public static int GetAdjustedColorValue(this byte sourceValue, float minFraction, float fraction)
         {
             float lerpResult = Mathf.lerp(sourceValue * minFraction, sourceValue, fraction);
             

@@ -75,7 +75,7 @@ namespace RogueData.Extensions
     {
         public override bool CanConvert(Type objectType)
         {
-            return true;
+            return typeof(IEnumerable<IRogueComponent>).IsAssignableFrom(objectType);
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)

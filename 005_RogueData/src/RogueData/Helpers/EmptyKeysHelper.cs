@@ -10,7 +10,7 @@ namespace RogueData.Helpers
         /// Depth-first pre-order: each element comes before its descendants. Content is cast to
         /// UIElement. A null Content yields a null entry.
         /// </summary>
-        public static IEnumerable<UIElement> Flatten(IEnumerable<UIElement> elements)
+        public static IEnumerable<UIElement> Flatten(this IEnumerable<UIElement> elements)
         {
             foreach (var element in elements)
             {

@@ -55,7 +55,7 @@ namespace RogueData.Maps
                 _isWalkable = value;
                 // DebugType is overwritten on every walkability change, so a value set directly
                 // lasts only until IsWalkable is next set.
-                DebugType = value ? MapTilDebugType.IsWalkable : MapTilDebugType.NormalWalkable;
+                DebugType = value ? MapTilDebugType.Room : MapTilDebugType.Wall;
             }
         }
 

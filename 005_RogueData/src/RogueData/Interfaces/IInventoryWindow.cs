@@ -1,0 +1,9 @@
+namespace RogueData.Interfaces
+{
+    /// <summary>
+    /// The inventory window, found as a service by this type.
+    /// </summary>
+    public interface IInventoryWindow : IRogueWindow
+    {
+    }
+}

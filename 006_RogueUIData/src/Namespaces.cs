@@ -1,0 +1,2 @@
+// A namespace that callers import but that holds no types.
+namespace RogueUIData.Generated { }
