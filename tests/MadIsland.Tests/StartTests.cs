@@ -1,0 +1,39 @@
+using System.Linq;
+using RogueCore;
+using RogueCore.ViewModels;
+using RogueData.ECS;
+using RogueData.Extensions;
+using Xunit;
+
+namespace MadIsland.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void TheProgramStartsOnItsTitleScreen()
+        {
+            using var game = new TestGame();
+            game.Step(3);
+
+            Assert.Equal(GameState.Title, game.Main.GameState);
+            var title = Assert.IsType<TitleScreenVM>(game.Screen);
+            Assert.Equal("(N)ew Game | (Q)uit", title.OptionsText);
+            Assert.StartsWith("You carry with you four powerful gems", title.Description);
+        }
+
+        [Fact]
+        public void ANewGameBuildsTheIslandAndPlacesThePlayerOnSand()
+        {
+            using var game = new TestGame();
+            game.NewGame();
+
+            Assert.Equal(GameState.Gameplay, game.Main.GameState);
+            var level = game.Game.CurrentLevel;
+            Assert.Equal(70, level.Map.Width);
+            var player = game.Game.Player;
+            var ground = player.Position.GetEntities(EntityType.Environment).Select(e => e.Name);
+            Assert.Contains("sand", ground);
+            Assert.Equal(4, player.GetComponent<Inventory>().GetItems().Count());
+        }
+    }
+}
