@@ -78,7 +78,7 @@ namespace RogueData.ECS
 				{
 					foreach (var questMessage in questMessages)
 					{
-						// Only a Ready quest is accepted; closing a Started or Completed message
+						// Only a NotStarted quest is accepted; closing a Started or Completed message
 						// just dismisses it. Cancel accepts too.
 						if (questMessage.ProgressState == QuestProgress.NotStarted)
 						{

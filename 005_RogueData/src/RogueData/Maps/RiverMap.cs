@@ -20,7 +20,7 @@ namespace RogueData.Maps
             ProcessTiles(tile => { tile.IsWalkable = true; });
 
             var first = Random.nextInt(Height);
-            var last = Random.nextInt(Width);
+            var last = Random.nextInt(Height);
 
             var startPoint = new Point(0, first);
             var endPoint = new Point(Width - 1, last);
