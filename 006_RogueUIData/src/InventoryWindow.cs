@@ -474,7 +474,7 @@ namespace RogueUIData
                 ItemLevel = attributes.Level;
             }
             var collectible = entity.GetComponent<Collectible>();
-            ShowItemValue = collectible != null && collectible.Quantity == 0;
+            ShowItemValue = collectible != null && collectible.Value > 0;
             // Items without a Collectible count as a quantity of 1.
             ItemQuantity = collectible?.Quantity ?? 1;
             if (ShowItemValue)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Nez;
@@ -24,18 +23,6 @@ namespace MadIsland.Tests
             game.Main.Settings.Seed = "framework";
             game.NewGame();
             return game;
-        }
-
-        /// <summary>
-        /// Holds a key for one frame, the way MonoGame's SDL platform keeps the keys that are down.
-        /// </summary>
-        private static void PressKey(TestGame game, Keys key)
-        {
-            var keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            keys.Add(key);
-            game.Step();
-            keys.Remove(key);
-            game.Step();
         }
 
         /// <summary>
@@ -62,7 +49,7 @@ namespace MadIsland.Tests
 
             game.Press(game.Inputs.Rest);
             Assert.True(game.Game.IsPaused);
-            PressKey(game, Keys.Enter);
+            game.Key(Keys.Enter);
             Assert.Equal(QuestProgress.Started, quest.ProgressState);
             Assert.Equal("gem", player.GetComponent<QuestTracker>().QuestId);
 

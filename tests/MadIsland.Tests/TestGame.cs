@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using MadIsland;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Input;
 using RogueCore;
 using RogueCore.Services;
 using RogueCore.UI;
@@ -24,6 +28,9 @@ namespace MadIsland.Tests
         {
             Directory = directory ?? System.IO.Directory.CreateTempSubdirectory("madisland").FullName;
             System.IO.Directory.SetCurrentDirectory(Directory);
+            // MonoGame shuts its sound system down with the first game disposed in a process and
+            // does not start it again; this lets the next game's first sound start it anew.
+            typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
             Main = new MadIslandMain();
             Step();
         }
@@ -52,6 +59,19 @@ namespace MadIsland.Tests
             {
                 Main.RunOneFrame();
             }
+        }
+
+        /// <summary>
+        /// Holds the keys for one frame and lets them go on the next, as MonoGame's SDL platform
+        /// keeps the keys that are down: the press takes a player's whole path through Inputs.
+        /// </summary>
+        public void Key(params Keys[] keys)
+        {
+            var down = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            down.AddRange(keys);
+            Step();
+            down.RemoveAll(keys.Contains);
+            Step();
         }
 
         public void NewGame()

@@ -241,9 +241,11 @@ namespace RogueCore
 
                     foreach (var level in levels)
                     {
-                        // Every saved level is registered, and all but the current one have their
-                        // entities stored.
+                        // Every saved level is registered, its walls and view blockers are rebuilt
+                        // (they are not saved), and all but the current one have their entities stored.
                         _levels.Add(level.Id, level);
+                        level.SetPathfinding();
+                        level.SetVisibilityBlockers();
 
                         if (level.Id.Equals(gameData.CurrentLevelId))
                         {

@@ -30,7 +30,7 @@ namespace RogueData.ECS
 			if (inputId >= 0)
 			{
 				var button = _inputs.GetButton(inputId);
-				if (_inputManager.HandleButton(button, _inputs, entity))
+				if (_inputManager.HandleButton(button, _inputs, entity) && button.CountsAsNewTurn)
 				{
 					Game.IsNewTurn = true;
 

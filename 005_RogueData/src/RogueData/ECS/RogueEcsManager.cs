@@ -276,6 +276,10 @@ namespace RogueData.ECS
 
         public void Clear()
         {
+            // Timers scheduled by the cleared game skip its entities, as they do a stored level's,
+            // and its components, as they do removed ones.
+            foreach (IRogueEntity entity in _entityDb.Values) entity.IsEnabled = false;
+            foreach (IRogueComponent component in _componentDb.Values.SelectMany(c => c)) component.Entity = null;
             _matcherDb.Clear();
             _entityDb.Clear();
             _componentDb.Clear();

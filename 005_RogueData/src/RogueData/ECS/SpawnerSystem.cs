@@ -20,7 +20,11 @@ namespace RogueData.ECS
 			{
 				EntitySpawner spawner = spawners[i];
 				if (spawner.CheckActivator())
+				{
+					// On its last turn CheckActivator has removed the spawner, which clears its Entity.
+					spawner.Entity = entity;
 					spawner.Activate();
+				}
 			}
 
 			var effects = entity.GetComponents<EffectSpawner>(false).ToList();

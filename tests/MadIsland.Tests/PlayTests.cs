@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MadIsland.ECS;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using RogueCore;
+using RogueCore.Services;
+using RogueData;
+using RogueData.ECS;
+using RogueData.Extensions;
+using RogueData.Interfaces;
+using Xunit;
+
+namespace MadIsland.Tests
+{
+    public class PlayTests
+    {
+        // With this seed the player starts on sand at (20,29) with walkable ground all around.
+        private static TestGame Start()
+        {
+            var game = new TestGame();
+            game.Main.Settings.Seed = "play";
+            game.NewGame();
+            return game;
+        }
+
+        private static IRogueEntity Place(TestGame game, string thing, Point offset)
+        {
+            return game.Game.AddEntityFromThing(thing, game.Game.Player.Position + offset);
+        }
+
+        [Fact]
+        public void ThePlayerStepsInEightDirectionsIsStoppedByBlockingThingsAndEnemiesTakeTheirTurn()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var start = player.Position;
+            var i = game.Inputs;
+            var steps = new[] { (i.North, i.South, new Point(0, -1)), (i.NorthEast, i.SouthWest, new Point(1, -1)), (i.East, i.West, new Point(1, 0)), (i.SouthEast, i.NorthWest, new Point(1, 1)) };
+            foreach (var (there, back, offset) in steps)
+            {
+                game.Press(there);
+                Assert.Equal(start + offset, player.Position);
+                game.Press(back);
+                Assert.Equal(start, player.Position);
+            }
+            Place(game, "mountains", new Point(0, -1));
+            var snake = Place(game, "snake", new Point(4, 0));
+            game.Press(i.North);
+            Assert.Equal(start, player.Position);
+            Assert.NotEqual(start + new Point(4, 0), snake.Position);
+        }
+
+        [Fact]
+        public void AStepOffTheMapsEdgeIsRefusedAndSpendsNoTime()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            player.Position = new Point(0, 5);
+            var manager = Nez.Core.services.GetService<ScreenInputManager>();
+            var time = player.GetComponent<Actor>().TimePool;
+
+            Assert.False(manager.HandleButton(game.Inputs.West, game.Inputs, player));
+            Assert.False(player.HasComponent<Movement>(false));
+            Assert.Equal(time, player.GetComponent<Actor>().TimePool);
+        }
+
+        [Fact]
+        public void GoingDownLeadsToAClearingWhoseEdgeReturnsToTheVisitedTileAndBackToTheSameClearing()
+        {
+            using var game = Start();
+            var island = game.Game.CurrentLevel;
+            var player = game.Game.Player;
+            var tile = player.Position;
+
+            game.Press(game.Inputs.DownLevel);
+            var clearing = game.Game.CurrentLevel;
+            Assert.NotEqual(island.Id, clearing.Id);
+            Assert.Equal(70 / 3, clearing.Map.Width);
+            Assert.Contains(clearing.GetEntities(), e => e.IsRelatedTo("character.mob.enemy"));
+
+            player.Position = new Point(1, player.Position.Y);
+            game.Press(game.Inputs.West);
+            Assert.Equal(island.Id, game.Game.CurrentLevel.Id);
+            Assert.Equal(tile, player.Position);
+            Assert.Contains(player.Position.GetEntities(InteractionTypes.All), e => e.Name == "visited");
+
+            game.Press(game.Inputs.DownLevel);
+            Assert.Equal(clearing.Id, game.Game.CurrentLevel.Id);
+        }
+
+        [Fact]
+        public void TheCaveLeadsDownToTheBossLevelAndExitUpLeadsBack()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            player.Position = game.Game.CurrentLevel.GetEntities().Single(e => e.Name == "cave").Position;
+            var levels = new List<Guid>();
+            for (int depth = 1; depth <= 3; depth++)
+            {
+                game.Press(game.Inputs.DownLevel);
+                levels.Add(game.Game.CurrentLevel.Id);
+                Assert.Contains(player.Position.GetEntities(InteractionTypes.All), e => e.Name == "exit_up");
+                if (depth < 3)
+                    player.Position = game.Game.CurrentLevel.GetEntities().Single(e => e.Name == "exit_down").Position;
+            }
+            Assert.Contains(game.Game.CurrentLevel.GetEntities(), e => e.Name == "beholder");
+
+            game.Press(game.Inputs.UpLevel);
+            Assert.Equal(levels[1], game.Game.CurrentLevel.Id);
+        }
+    
+        private static IRogueEntity Gem(TestGame game, string name)
+        {
+            return game.Game.Player.GetComponent<Inventory>().GetItems().Single(e => e.Name == name);
+        }
+
+        [Fact]
+        public void BumpingAttacksAndTheFourGemsBurnCurseSummonAndPush()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var inventory = player.GetComponent<Inventory>();
+            var start = player.Position;
+            player.GetComponent<Attributes>().Health = 1000;
+            Assert.True(inventory.TryEquipItem(Gem(game, "red_gem")));
+            Assert.True(inventory.TryEquipItem(Gem(game, "blue_gem")));
+            var snake = Place(game, "snake", new Point(1, 0));
+
+            game.Press(game.Inputs.East);
+            Assert.Equal(start, player.Position);
+            var health = snake.GetComponent<Attributes>();
+            Assert.True(health.Health < health.MaxHealth);
+            Assert.Equal(new[] { "on fire", "slow" }, snake.GetComponents<StatusEffect>(false).Select(e => e.DisplayText).OrderBy(t => t));
+            for (int turn = 0; turn < 6; turn++) game.Press(game.Inputs.Rest);
+            Assert.Empty(snake.GetComponents<StatusEffect>(false));
+            Assert.True(player.GetComponent<Attributes>().Health < 1000);
+
+            inventory.UnequipItem(Gem(game, "red_gem"));
+            inventory.UnequipItem(Gem(game, "blue_gem"));
+            Assert.True(inventory.TryEquipItem(Gem(game, "brown_gem")));
+            Assert.True(inventory.TryEquipItem(Gem(game, "white_gem")));
+            snake.Position = start + new Point(1, 0);
+            health.Health = health.MaxHealth;
+            game.Press(game.Inputs.East);
+            Assert.True(snake.GetDistanceTo(player) >= 2);
+            game.Press(game.Inputs.Rest);
+            Assert.Contains(game.Game.CurrentLevel.GetEntities(), e => e.Name == "beetle_ally");
+        }
+
+        [Fact]
+        public void AKilledEnemyIsRemovedAndLeavesWhatItCarried()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var wolf = Place(game, "wolf", new Point(1, 0));
+            wolf.GetComponent<Attributes>().Health = 1;
+
+            game.Press(game.Inputs.East);
+            Assert.False(wolf.IsValid());
+            Assert.Contains((player.Position + new Point(1, 0)).GetEntities(InteractionTypes.All), e => e.Name == "white_crystal");
+            Assert.Equal("wolf", player.GetComponent<MadIslandPlayer>().LastKilledEnemy);
+        }
+
+        [Fact]
+        public void PickedUpCrystalsRaiseTheirGemsLevelAndDroppingThemLowersIt()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var crystals = Place(game, "crystals", Point.Zero);
+            crystals.GetComponent<Crystal>().Type = CrystalType.Red;
+            crystals.GetComponent<Collectible>().Quantity = 5;
+
+            game.Key(Keys.Space);
+            Assert.Contains(crystals, player.GetComponent<Inventory>().GetItems());
+            Assert.Equal(2, Gem(game, "red_gem").GetComponent<Attributes>().Level);
+            game.Key(Keys.I);
+            for (int i = 0; i < 4; i++) game.Key(Keys.Right);
+            game.Key(Keys.D);
+            Assert.DoesNotContain(crystals, player.GetComponent<Inventory>().GetItems());
+            Assert.Equal(player.Position, crystals.Position);
+            Assert.Equal(1, Gem(game, "red_gem").GetComponent<Attributes>().Level);
+        }
+
+        [Fact]
+        public void PickingUpOnAnEmptyTileSpendsNoTime()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var manager = Nez.Core.services.GetService<ScreenInputManager>();
+            var time = player.GetComponent<Actor>().TimePool;
+
+            Assert.False(manager.HandleButton(game.Inputs.Pickup, game.Inputs, player));
+            Assert.Equal(time, player.GetComponent<Actor>().TimePool);
+        }
+
+        [Fact]
+        public void RestingPassesOneTurnInPlace()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var start = player.Position;
+            var actions = player.GetComponent<Player>().NumActions;
+
+            game.Press(game.Inputs.Rest);
+            Assert.Equal(start, player.Position);
+            Assert.Equal(actions + 1, player.GetComponent<Player>().NumActions);
+        }
+
+        [Fact]
+        public void AnEnemyNoticesApproachesAndAttacksThePlayer()
+        {
+            using var game = Start();
+            var player = game.Game.Player;
+            var snake = Place(game, "snake", new Point(3, 0));
+
+            game.Press(game.Inputs.Rest);
+            Assert.True(snake.HasComponent<Reaction>(false));
+            Assert.True(snake.GetDistanceTo(player) < 3);
+            for (int turn = 0; turn < 3; turn++) game.Press(game.Inputs.Rest);
+            Assert.True(player.GetComponent<Attributes>().Health < 100);
+        }
+    }
+}
