@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Newtonsoft.Json.Linq;
@@ -94,6 +95,26 @@ namespace MadIsland.Tests
         }
 
         [Fact]
+        public void CtrlQSavesAndQuitsAndQOnTheTitleQuitsAtOnce()
+        {
+            using (var game = new TestGame())
+            {
+                game.NewGame();
+                game.Key(Keys.Q);
+                Assert.False(HasQuit(game));
+                game.Key(Keys.LeftControl, Keys.Q);
+                Assert.True(File.Exists(Path.Combine(game.Directory, "save.json")));
+                Assert.True(HasQuit(game));
+            }
+
+            using (var game = new TestGame())
+            {
+                game.Key(Keys.Q);
+                Assert.True(HasQuit(game));
+            }
+        }
+
+        [Fact]
         public void ThePlayersDeathDeletesTheSave()
         {
             string directory;
@@ -125,6 +146,15 @@ namespace MadIsland.Tests
 
             Assert.Equal(GameState.Title, game.Main.GameState);
             Assert.Same(title, game.Screen);
+        }
+
+        /// <summary>
+        /// Game.Exit hands the exit to MonoGame's platform, which ends the run loop.
+        /// </summary>
+        private static bool HasQuit(TestGame game)
+        {
+            var platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Main);
+            return (int)platform.GetType().GetField("_isExiting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(platform) > 0;
         }
 
         private static string Describe(TestGame game)

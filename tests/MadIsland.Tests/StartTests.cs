@@ -3,6 +3,7 @@ using RogueCore;
 using RogueCore.ViewModels;
 using RogueData.ECS;
 using RogueData.Extensions;
+using RogueUIData;
 using Xunit;
 
 namespace MadIsland.Tests
@@ -34,6 +35,9 @@ namespace MadIsland.Tests
             var ground = player.Position.GetEntities(EntityType.Environment).Select(e => e.Name);
             Assert.Contains("sand", ground);
             Assert.Equal(4, player.GetComponent<Inventory>().GetItems().Count());
+            var tip = ((GameplayVM)game.Screen).Windows.OfType<InfoWindow>().Single();
+            Assert.True(tip.IsVisible);
+            Assert.StartsWith("Go 'down' onto the island's surface", tip.Lines.Single());
         }
     }
 }
