@@ -34,6 +34,7 @@ namespace Nez
         readonly TimerManager _timerManager = new TimerManager();
         Scene _scene;
         Scene _nextScene;
+        readonly string _windowTitle;
 
         public Core(int width = 1280, int height = 720, bool isFullScreen = false, bool enableEntitySystems = true,
             string windowTitle = "Nez", string contentDirectory = "Content")
@@ -48,7 +49,7 @@ namespace Nez
                 PreferredBackBufferHeight = height,
                 IsFullScreen = isFullScreen
             };
-            Window.Title = windowTitle;
+            _windowTitle = windowTitle;
             Content = new NezContentManager(Services, contentDirectory);
         }
 
@@ -96,6 +97,8 @@ namespace Nez
         protected override void Initialize()
         {
             base.Initialize();
+            // The platform names the window after the assembly when it creates it.
+            Window.Title = _windowTitle;
             graphicsDevice = GraphicsDevice;
             Graphics.instance = new Graphics(GraphicsDevice);
         }
