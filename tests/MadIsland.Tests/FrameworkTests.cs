@@ -17,14 +17,6 @@ namespace MadIsland.Tests
     /// </summary>
     public class FrameworkTests
     {
-        private static TestGame NewGame()
-        {
-            var game = new TestGame();
-            game.Main.Settings.Seed = "framework";
-            game.NewGame();
-            return game;
-        }
-
         /// <summary>
         /// An inner point, away from every AI entity, whose two eastern neighbours are walkable map
         /// tiles too.
@@ -41,7 +33,7 @@ namespace MadIsland.Tests
         [Fact]
         public void QuestSystem_CompletesAnAcceptedFetchQuestOnceItsTargetIsCarried()
         {
-            using var game = NewGame();
+            using var game = TestGame.Playing("framework");
             game.Game.EcsManager.AddLiveSystem(new QuestSystem(game.Game));
             var player = game.Game.Player;
             var quest = new Quest { Id = "gem", DisplayName = "Gem", Type = QuestType.Fetch, StartMessage = "Find a gem", ShowMessage = true };
@@ -61,7 +53,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AutoInputSystem_TakesADownExitUnderfoot()
         {
-            using var game = NewGame();
+            using var game = TestGame.Playing("framework");
             game.Game.EcsManager.AddLiveSystem(new AutoInputSystem(game.Game));
             var level = game.Game.CurrentLevel;
 
@@ -75,7 +67,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AutoInputSystem_StepsTowardTheNearestHatedEntity()
         {
-            using var game = NewGame();
+            using var game = TestGame.Playing("framework");
             // Down to a clearing, whose inner tiles hold no down exit.
             game.Press(game.Inputs.DownLevel);
             game.Game.EcsManager.AddLiveSystem(new AutoInputSystem(game.Game));
@@ -93,7 +85,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AaiSystem_RunsTheHighestPriorityAction()
         {
-            using var game = NewGame();
+            using var game = TestGame.Playing("framework");
             var system = new AaiSystem(game.Game);
             game.Game.EcsManager.AddLiveSystem(system);
             var player = game.Game.Player;
@@ -110,7 +102,7 @@ namespace MadIsland.Tests
         [Fact]
         public void VisSimpleSystem_LightsTheDisplaysWithinThePlayersAwareness()
         {
-            using var game = NewGame();
+            using var game = TestGame.Playing("framework");
             var system = new VisSimpleSystem(game.Game);
             game.Game.EcsManager.AddLiveSystem(system);
             var player = game.Game.Player;

@@ -13,7 +13,7 @@ namespace MadIsland.Tests
         [Fact]
         public void DeathShowsTheKillerAndANewGameFollows()
         {
-            using var game = WindowTests.StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             game.Game.AddEntityFromThing("spider", player.Position + new Point(1, 0));
 
@@ -33,7 +33,7 @@ namespace MadIsland.Tests
         [Fact]
         public void CtrlRRestartsDuringPlay()
         {
-            using var game = WindowTests.StartGame();
+            using var game = TestGame.Playing("windows");
             var first = game.Game;
             game.Game.AddEntityFromThing("spider", first.Player.Position + new Point(1, 0));
             game.Press(game.Inputs.Rest, game.Inputs.Rest);
@@ -50,7 +50,7 @@ namespace MadIsland.Tests
         [Fact]
         public void TakingWhatTheBeholderGuardsWinsTheGame()
         {
-            using var game = WindowTests.StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             var beholder = game.Game.AddEntityFromThing("beholder", player.Position + new Point(1, 0));
             beholder.GetComponent<Attributes>().Health = 1;

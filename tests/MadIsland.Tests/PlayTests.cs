@@ -14,15 +14,14 @@ using Xunit;
 
 namespace MadIsland.Tests
 {
+    /// <summary>
+    /// With the seed "play" the player starts on sand at (20,29) with walkable ground all around.
+    /// </summary>
     public class PlayTests
     {
-        // With this seed the player starts on sand at (20,29) with walkable ground all around.
-        private static TestGame Start()
+        private static IRogueEntity Gem(TestGame game, string name)
         {
-            var game = new TestGame();
-            game.Main.Settings.Seed = "play";
-            game.NewGame();
-            return game;
+            return game.Game.Player.GetComponent<Inventory>().GetItems().Single(e => e.Name == name);
         }
 
         private static IRogueEntity Place(TestGame game, string thing, Point offset)
@@ -33,7 +32,7 @@ namespace MadIsland.Tests
         [Fact]
         public void ThePlayerStepsInEightDirectionsIsStoppedByBlockingThingsAndEnemiesTakeTheirTurn()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var start = player.Position;
             var i = game.Inputs;
@@ -55,7 +54,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AStepOffTheMapsEdgeIsRefusedAndSpendsNoTime()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             player.Position = new Point(0, 5);
             var manager = Nez.Core.services.GetService<ScreenInputManager>();
@@ -69,7 +68,7 @@ namespace MadIsland.Tests
         [Fact]
         public void GoingDownLeadsToAClearingWhoseEdgeReturnsToTheVisitedTileAndBackToTheSameClearing()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var island = game.Game.CurrentLevel;
             var player = game.Game.Player;
             var tile = player.Position;
@@ -93,7 +92,7 @@ namespace MadIsland.Tests
         [Fact]
         public void TheCaveLeadsDownToTheBossLevelAndExitUpLeadsBack()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             player.Position = game.Game.CurrentLevel.GetEntities().Single(e => e.Name == "cave").Position;
             var levels = new List<Guid>();
@@ -110,16 +109,11 @@ namespace MadIsland.Tests
             game.Press(game.Inputs.UpLevel);
             Assert.Equal(levels[1], game.Game.CurrentLevel.Id);
         }
-    
-        private static IRogueEntity Gem(TestGame game, string name)
-        {
-            return game.Game.Player.GetComponent<Inventory>().GetItems().Single(e => e.Name == name);
-        }
 
         [Fact]
         public void BumpingAttacksAndTheFourGemsBurnCurseSummonAndPush()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var inventory = player.GetComponent<Inventory>();
             var start = player.Position;
@@ -152,7 +146,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AKilledEnemyIsRemovedAndLeavesWhatItCarried()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var wolf = Place(game, "wolf", new Point(1, 0));
             wolf.GetComponent<Attributes>().Health = 1;
@@ -166,7 +160,7 @@ namespace MadIsland.Tests
         [Fact]
         public void PickedUpCrystalsRaiseTheirGemsLevelAndDroppingThemLowersIt()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var crystals = Place(game, "crystals", Point.Zero);
             crystals.GetComponent<Crystal>().Type = CrystalType.Red;
@@ -186,7 +180,7 @@ namespace MadIsland.Tests
         [Fact]
         public void PickingUpOnAnEmptyTileSpendsNoTime()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var manager = Nez.Core.services.GetService<ScreenInputManager>();
             var time = player.GetComponent<Actor>().TimePool;
@@ -198,7 +192,7 @@ namespace MadIsland.Tests
         [Fact]
         public void RestingPassesOneTurnInPlace()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var start = player.Position;
             var actions = player.GetComponent<Player>().NumActions;
@@ -211,7 +205,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AnEnemyNoticesApproachesAndAttacksThePlayer()
         {
-            using var game = Start();
+            using var game = TestGame.Playing("play");
             var player = game.Game.Player;
             var snake = Place(game, "snake", new Point(3, 0));
 

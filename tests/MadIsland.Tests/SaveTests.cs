@@ -18,8 +18,7 @@ namespace MadIsland.Tests
         public void SavingWritesTheSaveAndTheReplayAndAutoSaveSavesOnALevelChange()
         {
             using var game = new TestGame();
-            game.Main.Settings.Seed = "save";
-            game.NewGame();
+            game.NewGame("save");
             game.Key(Keys.Right);
             game.Key(Keys.D5);
 
@@ -44,8 +43,7 @@ namespace MadIsland.Tests
             using (var game = new TestGame())
             {
                 directory = game.Directory;
-                game.Main.Settings.Seed = "load";
-                game.NewGame();
+                game.NewGame("load");
                 game.Press(game.Inputs.DownLevel);
                 saved = Describe(game);
                 customData = game.Game.GetCustomSaveData();
@@ -76,8 +74,7 @@ namespace MadIsland.Tests
             using (var game = new TestGame())
             {
                 directory = game.Directory;
-                game.Main.Settings.Seed = "replay";
-                game.NewGame();
+                game.NewGame("replay");
                 foreach (var key in new[] { Keys.Right, Keys.Right, Keys.Down, Keys.T, Keys.T, Keys.D5, Keys.Left, Keys.Up, Keys.Up })
                 {
                     game.Key(key);

@@ -74,8 +74,22 @@ namespace MadIsland.Tests
             Step();
         }
 
-        public void NewGame()
+        /// <summary>
+        /// A game in play, built from the seed.
+        /// </summary>
+        public static TestGame Playing(string seed)
         {
+            var game = new TestGame();
+            game.NewGame(seed);
+            return game;
+        }
+
+        /// <summary>
+        /// Without a seed the game takes one from the clock, as RogueMain does.
+        /// </summary>
+        public void NewGame(string seed = null)
+        {
+            Main.Settings.Seed = seed;
             Main.NewGame();
             Step(2);
         }

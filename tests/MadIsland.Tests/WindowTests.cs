@@ -15,18 +15,10 @@ namespace MadIsland.Tests
 {
     public class WindowTests
     {
-        internal static TestGame StartGame()
-        {
-            var game = new TestGame();
-            game.Main.Settings.Seed = "windows";
-            game.NewGame();
-            return game;
-        }
-
         [Fact]
         public void TheInventoryOpensPausedEquipsDropsAndClosesWithTheKeys()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             var inventory = player.GetComponent<Inventory>();
             var window = (InventoryWindow)Nez.Core.services.GetService<IInventoryWindow>();
@@ -66,7 +58,7 @@ namespace MadIsland.Tests
         [Fact]
         public void TheInventoryShowsTheValueOfACrystalStack()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var window = (InventoryWindow)Nez.Core.services.GetService<IInventoryWindow>();
             game.Game.AddEntityFromThing("crystals", game.Game.Player.Position).GetComponent<Collectible>().Quantity = 3;
             game.Key(Keys.Space);
@@ -82,7 +74,7 @@ namespace MadIsland.Tests
         [Fact]
         public void HelpOpensWithTheControlsAndEscapeClosesIt()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var help = (HelpWindow)Nez.Core.services.GetService<IHelpWindow>();
 
             game.Key(Keys.F1);
@@ -99,7 +91,7 @@ namespace MadIsland.Tests
         [Fact]
         public void TargetingAimsNamesMovesCyclesAndCancels()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             var crab = game.Game.AddEntityFromThing("crab", player.Position + new Point(2, 0));
             game.Step();
@@ -129,7 +121,7 @@ namespace MadIsland.Tests
         [Fact]
         public void ZoomStepsInAndOutBetweenTheGamesLimits()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var camera = game.Game.Camera;
 
             game.Key(Keys.PageUp);
@@ -145,7 +137,7 @@ namespace MadIsland.Tests
         [Fact]
         public void TheLogAndPlayerPanelFollowPickupCombatAndDeath()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             game.Game.AddEntityFromThing("spider", player.Position + new Point(1, 0));
             game.Game.AddEntityFromThing("crystals", player.Position).GetComponent<Collectible>().Quantity = 4;
@@ -170,7 +162,7 @@ namespace MadIsland.Tests
         [Fact]
         public void UnseenTilesAreHiddenVisitedOnesStayAndCrystalsLightTheirTiles()
         {
-            using var game = StartGame();
+            using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
             var start = player.Position;
             IRogueEntity Ground(Point p) => p.GetEntities(EntityType.Environment).First();
