@@ -126,7 +126,6 @@ namespace Nez
 
             if (_nextScene != null)
             {
-                _scene.end();
                 _scene = _nextScene;
                 _nextScene = null;
                 _scene.begin();

@@ -53,10 +53,6 @@ namespace Nez
                 camera.origin = new Vector2(device.Viewport.Width / 2f, device.Viewport.Height / 2f);
         }
 
-        internal void end()
-        {
-        }
-
         internal void render()
         {
             var device = Core.graphicsDevice;
