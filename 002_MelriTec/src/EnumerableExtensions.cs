@@ -10,12 +10,13 @@ namespace MelriTec
     public static class EnumerableExtensions
     {
         /// <summary>
-        /// A uniform random element; the source must not be empty.
+        /// A uniform random element; the source must not be empty. A lone element is returned
+        /// without a draw, so that a pick with no choice leaves the caller's sequence as it is.
         /// </summary>
         public static T RandomElement<T>(this IEnumerable<T> source, Random random)
         {
             IList<T> list = source as IList<T> ?? source.ToList();
-            return list[random.Next(list.Count)];
+            return list.Count == 1 ? list[0] : list[random.Next(list.Count)];
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,7 +9,10 @@ using Newtonsoft.Json.Linq;
 using RogueCore;
 using RogueCore.Services;
 using RogueCore.ViewModels;
+using MadIsland.ECS;
 using RogueData.ECS;
+using RogueData.Extensions;
+using RogueData.Interfaces;
 using Xunit;
 
 namespace MadIsland.Tests
@@ -45,7 +50,7 @@ namespace MadIsland.Tests
                 directory = game.Directory;
                 game.NewGame("load");
                 game.Press(game.Inputs.DownLevel);
-                saved = Describe(game);
+                saved = Describe(game) + game.Game.Camera.position + game.Game.Camera.rawZoom;
                 customData = game.Game.GetCustomSaveData();
                 game.Main.SaveGame();
             }
@@ -55,7 +60,7 @@ namespace MadIsland.Tests
                 Assert.Equal("(L)oad | (N)ew Game | (Q)uit", ((TitleScreenVM)game.Screen).OptionsText);
                 game.Main.LoadGame();
                 game.Step(2);
-                Assert.Equal(saved, Describe(game));
+                Assert.Equal(saved, Describe(game) + game.Game.Camera.position + game.Game.Camera.rawZoom);
                 Assert.Equal(customData, game.Game.GetCustomSaveData());
 
                 // Off the clearing's edge and back up to the island.
@@ -66,8 +71,14 @@ namespace MadIsland.Tests
             }
         }
 
+        /// <summary>
+        /// Played by keys with 40 frames after each, as a player leaves time between turns: into a
+        /// clearing, a look at the inventory, a pickup of crystals and a fight until reaction
+        /// bubbles have come and gone. While the inventory is open the test lays the crystals and a
+        /// wolf; the replay waits at the same window, where the test lays them again.
+        /// </summary>
         [Fact]
-        public void AReplayPlaysTheSavedGameAgainFromItsSeed()
+        public void AReplayedGameFollowsTheSavedOneThroughFightsAndPickups()
         {
             string directory;
             string played;
@@ -75,20 +86,62 @@ namespace MadIsland.Tests
             {
                 directory = game.Directory;
                 game.NewGame("replay");
-                foreach (var key in new[] { Keys.Right, Keys.Right, Keys.Down, Keys.T, Keys.T, Keys.D5, Keys.Left, Keys.Up, Keys.Up })
+                Play(game, Keys.Add);
+                Play(game, Keys.I);
+                Lay(game);
+                Play(game, Keys.Escape);
+                Play(game, Keys.Space);
+                int reactionsGone = 0;
+                for (int turn = 0; turn < 20 && reactionsGone < 2; turn++)
                 {
-                    game.Key(key);
+                    var step = Enemies(game).OrderBy(e => e.GetDistanceTo(game.Game.Player)).First().Position - game.Game.Player.Position;
+                    game.Key(Math.Abs(step.X) <= 1 && Math.Abs(step.Y) <= 1 ? Towards[(step.X + 1, step.Y + 1)] : Keys.D5);
+                    bool reacting = Enemies(game).Any(e => e.HasComponent<Reaction>(false));
+                    game.Step(40);
+                    if (reacting && !Enemies(game).Any(e => e.HasComponent<Reaction>(false))) reactionsGone++;
                 }
+                Assert.Equal(2, reactionsGone);
                 played = Describe(game);
-                game.Main.SaveGame();
+                Assert.Contains("red_gem:2", played);
+                game.Key(Keys.LeftControl, Keys.S);
             }
 
             using (var game = new TestGame(directory))
             {
-                game.Main.LoadReplay();
-                game.Step(15);
+                game.Key(Keys.R);
+                while (!game.Game.IsPaused) game.Step();
+                Lay(game);
+                game.Key(Keys.Escape);
+                while (game.Game.GetRecordedInput().Count > 0) game.Step();
+                game.Step(40);
                 Assert.Equal(played, Describe(game));
             }
+        }
+
+        private static readonly Dictionary<(int, int), Keys> Towards = new Dictionary<(int, int), Keys>
+        {
+            [(0, 0)] = Keys.NumPad7, [(1, 0)] = Keys.Up, [(2, 0)] = Keys.NumPad9, [(0, 1)] = Keys.Left,
+            [(2, 1)] = Keys.Right, [(0, 2)] = Keys.NumPad1, [(1, 2)] = Keys.Down, [(2, 2)] = Keys.NumPad3,
+        };
+
+        private static void Play(TestGame game, Keys key)
+        {
+            game.Key(key);
+            game.Step(40);
+        }
+
+        private static IEnumerable<IRogueEntity> Enemies(TestGame game)
+        {
+            return game.Game.CurrentLevel.GetEntities().Where(e => e.IsRelatedTo("character.mob.enemy")).ToList();
+        }
+
+        private static void Lay(TestGame game)
+        {
+            var player = game.Game.Player.Position;
+            game.Game.AddEntityFromThing("wolf", game.Game.CurrentLevel.Map.GetWalkableTiles().First(t => t.Point.GetDiagonalDistance(player) == 3).Point);
+            var crystals = game.Game.AddEntityFromThing("crystals", player);
+            crystals.GetComponent<Crystal>().Type = CrystalType.Red;
+            crystals.GetComponent<Collectible>().Quantity = 5;
         }
 
         [Fact]
@@ -154,18 +207,20 @@ namespace MadIsland.Tests
             return (int)platform.GetType().GetField("_isExiting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(platform) > 0;
         }
 
+        /// <summary>
+        /// The levels, the player's items with their levels, and every actor's position and health.
+        /// </summary>
         private static string Describe(TestGame game)
         {
             var g = game.Game;
             var level = g.CurrentLevel;
             var items = g.Player.GetComponent<Inventory>().GetItems().Select(e => $"{e.Name}:{e.GetComponent<Attributes>()?.Level}");
-            var actors = level.GetEntities().Where(e => e.GetComponent<Actor>() != null).Select(e => $"{e.Name}{e.Position}");
+            var actors = level.GetEntities().Where(e => e.GetComponent<Actor>() != null).Select(e => $"{e.Name}{e.Position}:{e.GetComponent<Attributes>()?.Health}");
             return string.Join(" ",
                 string.Join(",", g.Levels.Select(l => $"{l.Name}:{l.GetEntities().Count()}")), level.Name,
                 level.Map.GetTiles().Count(t => level.DoesBlockVisibility(t.Point)), level.Pathfinder.walls.Count,
                 level.GetEntities().Count(e => e.GetComponent<Display>()?.Visibility > 0),
-                g.Player.Position, g.Player.GetComponent<Player>().NumActions, string.Join(",", items), string.Join(",", actors),
-                g.Camera.position, g.Camera.rawZoom);
+                g.Player.Position, g.Player.GetComponent<Player>().NumActions, string.Join(",", items), string.Join(",", actors));
         }
     }
 }

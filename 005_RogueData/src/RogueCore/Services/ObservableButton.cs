@@ -51,17 +51,23 @@ namespace RogueCore.Services
             _isPressed = enabled && _isDown();
         }
 
-        /// <summary>
-        /// Callbacks run on a copy, so they may subscribe or unsubscribe.
-        /// </summary>
         internal void Raise()
         {
             if (_isPressed)
             {
-                foreach (Action subscriber in _subscribers.ToArray())
-                {
-                    subscriber();
-                }
+                Press();
+            }
+        }
+
+        /// <summary>
+        /// Runs the subscribers as a press does; a replayed button comes through here. Callbacks
+        /// run on a copy, so they may subscribe or unsubscribe.
+        /// </summary>
+        internal void Press()
+        {
+            foreach (Action subscriber in _subscribers.ToArray())
+            {
+                subscriber();
             }
         }
 

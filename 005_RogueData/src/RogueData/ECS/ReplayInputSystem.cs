@@ -30,6 +30,7 @@ namespace RogueData.ECS
 			if (inputId >= 0)
 			{
 				var button = _inputs.GetButton(inputId);
+				button.Press();
 				if (_inputManager.HandleButton(button, _inputs, entity) && button.CountsAsNewTurn)
 				{
 					Game.IsNewTurn = true;
