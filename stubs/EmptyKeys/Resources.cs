@@ -18,13 +18,8 @@ namespace EmptyKeys.UserInterface
 
     public class Setter
     {
-        internal readonly DependencyProperty Property;
-        internal readonly object Value;
-
         public Setter(DependencyProperty property, object value)
         {
-            Property = property;
-            Value = value;
         }
     }
 
@@ -37,18 +32,12 @@ namespace EmptyKeys.UserInterface
 
     public class DataTemplate
     {
-        internal readonly Type DataType;
-        internal readonly Func<UIElement, UIElement> CreateMethod;
-
         public DataTemplate(Func<UIElement, UIElement> createMethod)
         {
-            CreateMethod = createMethod;
         }
 
         public DataTemplate(Type dataType, Func<UIElement, UIElement> createMethod)
         {
-            DataType = dataType;
-            CreateMethod = createMethod;
         }
     }
 

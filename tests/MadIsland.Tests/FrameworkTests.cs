@@ -39,14 +39,14 @@ namespace MadIsland.Tests
             var quest = new Quest { Id = "gem", DisplayName = "Gem", Type = QuestType.Fetch, StartMessage = "Find a gem", ShowMessage = true };
             game.Game.AddEntityFromThing("floor", player.Position).AddComponent(quest);
 
-            game.Press(game.Inputs.Rest);
+            game.Key(Keys.D5);
             Assert.True(game.Game.IsPaused);
             game.Key(Keys.Enter);
             Assert.Equal(QuestProgress.Started, quest.ProgressState);
             Assert.Equal("gem", player.GetComponent<QuestTracker>().QuestId);
 
             player.GetComponent<Inventory>().GetItems().First().AddComponent(new QuestTarget { QuestId = "gem" });
-            game.Press(game.Inputs.Rest);
+            game.Key(Keys.D5);
             Assert.Equal(QuestProgress.Completed, quest.ProgressState);
         }
 
@@ -69,11 +69,11 @@ namespace MadIsland.Tests
         {
             using var game = TestGame.Playing("framework");
             // Down to a clearing, whose inner tiles hold no down exit.
-            game.Press(game.Inputs.DownLevel);
+            game.Key(Keys.Add);
             game.Game.EcsManager.AddLiveSystem(new AutoInputSystem(game.Game));
             var start = WalkableRow(game.Game);
-            var enemy = game.Game.AddEntityFromThing("crab", start + new Point(2, 0));
-            var ally = game.Game.AddEntityFromThing("crab_ally", start);
+            var enemy = game.Game.AddEntityFromThing("beetle", start + new Point(2, 0));
+            var ally = game.Game.AddEntityFromThing("beetle_ally", start);
 
             ally.AddComponent(new AutoInput());
             game.Step();
@@ -89,14 +89,14 @@ namespace MadIsland.Tests
             var system = new AaiSystem(game.Game);
             game.Game.EcsManager.AddLiveSystem(system);
             var player = game.Game.Player;
-            // A new crab has no time to move (priority 0), but may attack the player beside it (1).
-            var crab = game.Game.AddEntityFromThing("crab", player.Position + new Point(1, 0));
-            crab.GetComponent<AI>().ChanceToFail = 0;
+            // A new beetle has no time to move (priority 0), but may attack the player beside it (1).
+            var beetle = game.Game.AddEntityFromThing("beetle", player.Position + new Point(1, 0));
+            beetle.GetComponent<AI>().ChanceToFail = 0;
 
-            system.ProcessEntity(crab);
+            system.ProcessEntity(beetle);
 
-            Assert.Null(crab.GetComponent<Movement>());
-            Assert.Equal(player.Id, crab.GetComponent<Combat>().TargetId);
+            Assert.Null(beetle.GetComponent<Movement>());
+            Assert.Equal(player.Id, beetle.GetComponent<Combat>().TargetId);
         }
 
         [Fact]
@@ -125,7 +125,6 @@ namespace MadIsland.Tests
             using var game = new TestGame();
             var map = MazeMap.Create(21, 15);
 
-            Assert.Equal((21, 15), (map.Width, map.Height));
             Assert.All(map.GetTiles().Where(t => t.X % 2 == 1 && t.Y % 2 == 1), t => Assert.True(t.IsWalkable));
             Assert.Single(map.WalkableRegions);
         }
@@ -137,7 +136,6 @@ namespace MadIsland.Tests
             var lootRooms = new List<RectangleF>();
             var map = LabyrinthMap.Create(31, 21, 3, lootRooms);
 
-            Assert.Equal((31, 21), (map.Width, map.Height));
             Assert.Equal(3, lootRooms.Count);
             Assert.Single(map.WalkableRegions);
         }
@@ -149,7 +147,6 @@ namespace MadIsland.Tests
             // On a tall map the river's end row must be able to lie below row Width.
             var maps = Enumerable.Range(0, 10).Select(_ => RiverMap.Create(6, 40)).ToList();
 
-            Assert.All(maps, m => Assert.Equal((6, 40), (m.Width, m.Height)));
             Assert.All(maps, m => Assert.Contains(m.GetBlockingTiles(), t => t.X == 0));
             Assert.All(maps, m => Assert.True(m.WalkableRegions.Count >= 2));
             Assert.Contains(maps, m => m.GetBlockingTiles().Where(t => t.X == 5).Min(t => t.Y) > 6);

@@ -17,7 +17,7 @@ namespace MadIsland.Tests
             var player = game.Game.Player;
             game.Game.AddEntityFromThing("spider", player.Position + new Point(1, 0));
 
-            game.Press(Enumerable.Repeat(game.Inputs.Rest, 10).ToArray());
+            for (int turn = 0; turn < 10; turn++) game.Key(Keys.D5);
 
             Assert.Equal(GameState.GameOver, game.Main.GameState);
             var over = Assert.IsType<MadIslandGameOverVM>(game.Screen);
@@ -36,7 +36,8 @@ namespace MadIsland.Tests
             using var game = TestGame.Playing("windows");
             var first = game.Game;
             game.Game.AddEntityFromThing("spider", first.Player.Position + new Point(1, 0));
-            game.Press(game.Inputs.Rest, game.Inputs.Rest);
+            game.Key(Keys.D5);
+            game.Key(Keys.D5);
 
             // The spider's reactions are still timed when the old game goes.
             game.Key(Keys.LeftControl, Keys.R);
@@ -55,7 +56,9 @@ namespace MadIsland.Tests
             var beholder = game.Game.AddEntityFromThing("beholder", player.Position + new Point(1, 0));
             beholder.GetComponent<Attributes>().Health = 1;
 
-            game.Press(game.Inputs.East, game.Inputs.East, game.Inputs.Pickup);
+            game.Key(Keys.Right);
+            game.Key(Keys.Right);
+            game.Key(Keys.Space);
 
             Assert.Equal(GameState.GameOver, game.Main.GameState);
             var over = Assert.IsType<MadIslandGameOverVM>(game.Screen);

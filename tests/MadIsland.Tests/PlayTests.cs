@@ -10,12 +10,13 @@ using RogueData;
 using RogueData.ECS;
 using RogueData.Extensions;
 using RogueData.Interfaces;
+using RogueUIData;
 using Xunit;
 
 namespace MadIsland.Tests
 {
     /// <summary>
-    /// With the seed "play" the player starts on sand at (20,29) with walkable ground all around.
+    /// With the seed "play2" the player starts on sand at (40,44) with walkable ground all around.
     /// </summary>
     public class PlayTests
     {
@@ -32,21 +33,20 @@ namespace MadIsland.Tests
         [Fact]
         public void ThePlayerStepsInEightDirectionsIsStoppedByBlockingThingsAndEnemiesTakeTheirTurn()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var start = player.Position;
-            var i = game.Inputs;
-            var steps = new[] { (i.North, i.South, new Point(0, -1)), (i.NorthEast, i.SouthWest, new Point(1, -1)), (i.East, i.West, new Point(1, 0)), (i.SouthEast, i.NorthWest, new Point(1, 1)) };
+            var steps = new[] { (Keys.Up, Keys.Down, new Point(0, -1)), (Keys.NumPad9, Keys.NumPad1, new Point(1, -1)), (Keys.Right, Keys.Left, new Point(1, 0)), (Keys.NumPad3, Keys.NumPad7, new Point(1, 1)) };
             foreach (var (there, back, offset) in steps)
             {
-                game.Press(there);
+                game.Key(there);
                 Assert.Equal(start + offset, player.Position);
-                game.Press(back);
+                game.Key(back);
                 Assert.Equal(start, player.Position);
             }
             Place(game, "mountains", new Point(0, -1));
             var snake = Place(game, "snake", new Point(4, 0));
-            game.Press(i.North);
+            game.Key(Keys.Up);
             Assert.Equal(start, player.Position);
             Assert.NotEqual(start + new Point(4, 0), snake.Position);
         }
@@ -54,7 +54,7 @@ namespace MadIsland.Tests
         [Fact]
         public void AStepOffTheMapsEdgeIsRefusedAndSpendsNoTime()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             player.Position = new Point(0, 5);
             var manager = Nez.Core.services.GetService<ScreenInputManager>();
@@ -68,37 +68,37 @@ namespace MadIsland.Tests
         [Fact]
         public void GoingDownLeadsToAClearingWhoseEdgeReturnsToTheVisitedTileAndBackToTheSameClearing()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var island = game.Game.CurrentLevel;
             var player = game.Game.Player;
             var tile = player.Position;
 
-            game.Press(game.Inputs.DownLevel);
+            game.Key(Keys.Add);
             var clearing = game.Game.CurrentLevel;
             Assert.NotEqual(island.Id, clearing.Id);
             Assert.Equal(70 / 3, clearing.Map.Width);
             Assert.Contains(clearing.GetEntities(), e => e.IsRelatedTo("character.mob.enemy"));
 
             player.Position = new Point(1, player.Position.Y);
-            game.Press(game.Inputs.West);
+            game.Key(Keys.Left);
             Assert.Equal(island.Id, game.Game.CurrentLevel.Id);
             Assert.Equal(tile, player.Position);
             Assert.Contains(player.Position.GetEntities(InteractionTypes.All), e => e.Name == "visited");
 
-            game.Press(game.Inputs.DownLevel);
+            game.Key(Keys.Add);
             Assert.Equal(clearing.Id, game.Game.CurrentLevel.Id);
         }
 
         [Fact]
         public void TheCaveLeadsDownToTheBossLevelAndExitUpLeadsBack()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             player.Position = game.Game.CurrentLevel.GetEntities().Single(e => e.Name == "cave").Position;
             var levels = new List<Guid>();
             for (int depth = 1; depth <= 3; depth++)
             {
-                game.Press(game.Inputs.DownLevel);
+                game.Key(Keys.Add);
                 levels.Add(game.Game.CurrentLevel.Id);
                 Assert.Contains(player.Position.GetEntities(InteractionTypes.All), e => e.Name == "exit_up");
                 if (depth < 3)
@@ -106,14 +106,14 @@ namespace MadIsland.Tests
             }
             Assert.Contains(game.Game.CurrentLevel.GetEntities(), e => e.Name == "beholder");
 
-            game.Press(game.Inputs.UpLevel);
+            game.Key(Keys.Subtract);
             Assert.Equal(levels[1], game.Game.CurrentLevel.Id);
         }
 
         [Fact]
         public void BumpingAttacksAndTheFourGemsBurnCurseSummonAndPush()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var inventory = player.GetComponent<Inventory>();
             var start = player.Position;
@@ -122,12 +122,12 @@ namespace MadIsland.Tests
             Assert.True(inventory.TryEquipItem(Gem(game, "blue_gem")));
             var snake = Place(game, "snake", new Point(1, 0));
 
-            game.Press(game.Inputs.East);
+            game.Key(Keys.Right);
             Assert.Equal(start, player.Position);
             var health = snake.GetComponent<Attributes>();
             Assert.True(health.Health < health.MaxHealth);
             Assert.Equal(new[] { "on fire", "slow" }, snake.GetComponents<StatusEffect>(false).Select(e => e.DisplayText).OrderBy(t => t));
-            for (int turn = 0; turn < 6; turn++) game.Press(game.Inputs.Rest);
+            for (int turn = 0; turn < 5; turn++) game.Key(Keys.D5);
             Assert.Empty(snake.GetComponents<StatusEffect>(false));
             Assert.True(player.GetComponent<Attributes>().Health < 1000);
 
@@ -137,21 +137,21 @@ namespace MadIsland.Tests
             Assert.True(inventory.TryEquipItem(Gem(game, "white_gem")));
             snake.Position = start + new Point(1, 0);
             health.Health = health.MaxHealth;
-            game.Press(game.Inputs.East);
+            game.Key(Keys.Right);
             Assert.True(snake.GetDistanceTo(player) >= 2);
-            game.Press(game.Inputs.Rest);
+            game.Key(Keys.D5);
             Assert.Contains(game.Game.CurrentLevel.GetEntities(), e => e.Name == "beetle_ally");
         }
 
         [Fact]
         public void AKilledEnemyIsRemovedAndLeavesWhatItCarried()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var wolf = Place(game, "wolf", new Point(1, 0));
             wolf.GetComponent<Attributes>().Health = 1;
 
-            game.Press(game.Inputs.East);
+            game.Key(Keys.Right);
             Assert.False(wolf.IsValid());
             Assert.Contains((player.Position + new Point(1, 0)).GetEntities(InteractionTypes.All), e => e.Name == "white_crystal");
             Assert.Equal("wolf", player.GetComponent<MadIslandPlayer>().LastKilledEnemy);
@@ -160,7 +160,7 @@ namespace MadIsland.Tests
         [Fact]
         public void PickedUpCrystalsRaiseTheirGemsLevelAndDroppingThemLowersIt()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var crystals = Place(game, "crystals", Point.Zero);
             crystals.GetComponent<Crystal>().Type = CrystalType.Red;
@@ -171,6 +171,10 @@ namespace MadIsland.Tests
             Assert.Equal(2, Gem(game, "red_gem").GetComponent<Attributes>().Level);
             game.Key(Keys.I);
             for (int i = 0; i < 4; i++) game.Key(Keys.Right);
+            var window = (InventoryWindow)Nez.Core.services.GetService<IInventoryWindow>();
+            Assert.Equal(5, window.ItemQuantity);
+            Assert.True(window.ShowItemValue);
+            Assert.Equal(5, window.ItemValue);
             game.Key(Keys.D);
             Assert.DoesNotContain(crystals, player.GetComponent<Inventory>().GetItems());
             Assert.Equal(player.Position, crystals.Position);
@@ -180,7 +184,7 @@ namespace MadIsland.Tests
         [Fact]
         public void PickingUpOnAnEmptyTileSpendsNoTime()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var manager = Nez.Core.services.GetService<ScreenInputManager>();
             var time = player.GetComponent<Actor>().TimePool;
@@ -192,12 +196,12 @@ namespace MadIsland.Tests
         [Fact]
         public void RestingPassesOneTurnInPlace()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var start = player.Position;
             var actions = player.GetComponent<Player>().NumActions;
 
-            game.Press(game.Inputs.Rest);
+            game.Key(Keys.D5);
             Assert.Equal(start, player.Position);
             Assert.Equal(actions + 1, player.GetComponent<Player>().NumActions);
         }
@@ -205,14 +209,14 @@ namespace MadIsland.Tests
         [Fact]
         public void AnEnemyNoticesApproachesAndAttacksThePlayer()
         {
-            using var game = TestGame.Playing("play");
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var snake = Place(game, "snake", new Point(3, 0));
 
-            game.Press(game.Inputs.Rest);
+            game.Key(Keys.D5);
             Assert.True(snake.HasComponent<Reaction>(false));
             Assert.True(snake.GetDistanceTo(player) < 3);
-            for (int turn = 0; turn < 3; turn++) game.Press(game.Inputs.Rest);
+            for (int turn = 0; turn < 3; turn++) game.Key(Keys.D5);
             Assert.True(player.GetComponent<Attributes>().Health < 100);
         }
     }

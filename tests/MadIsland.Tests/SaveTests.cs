@@ -33,7 +33,7 @@ namespace MadIsland.Tests
             Assert.Equal(new[] { game.Inputs.East.Id, game.Inputs.Rest.Id }, replay["RecordedInputs"].Select(t => (int)t));
 
             game.Main.Settings.AutoSave = true;
-            game.Press(game.Inputs.DownLevel);
+            game.Key(Keys.Add);
             var save = JObject.Parse(File.ReadAllText(Path.Combine(game.Directory, "save.json")));
             Assert.Equal(2, save["Levels"].Count());
             Assert.Equal(game.Game.CurrentLevel.Id.ToString(), (string)save["CurrentLevelId"]);
@@ -49,7 +49,7 @@ namespace MadIsland.Tests
             {
                 directory = game.Directory;
                 game.NewGame("load");
-                game.Press(game.Inputs.DownLevel);
+                game.Key(Keys.Add);
                 saved = Describe(game) + game.Game.Camera.position + game.Game.Camera.rawZoom;
                 customData = game.Game.GetCustomSaveData();
                 game.Main.SaveGame();
@@ -66,14 +66,14 @@ namespace MadIsland.Tests
                 // Off the clearing's edge and back up to the island.
                 var map = game.Game.CurrentLevel.Map;
                 game.Game.Player.Position = map.GetWalkableTiles().First(t => t.Point.X == 1 && map.GetTileAt(0, t.Point.Y).IsWalkable).Point;
-                game.Press(game.Inputs.West);
+                game.Key(Keys.Left);
                 Assert.Equal("level_0", game.Game.CurrentLevel.Name);
             }
         }
 
         /// <summary>
-        /// Played by keys with 40 frames after each, as a player leaves time between turns: into a
-        /// clearing, a look at the inventory, a pickup of crystals and a fight until reaction
+        /// Played by keys with a second's frames after each, as a player leaves time between turns:
+        /// into a clearing, a look at the inventory, a pickup of crystals and a fight until reaction
         /// bubbles have come and gone. While the inventory is open the test lays the crystals and a
         /// wolf; the replay waits at the same window, where the test lays them again.
         /// </summary>
@@ -97,7 +97,7 @@ namespace MadIsland.Tests
                     var step = Enemies(game).OrderBy(e => e.GetDistanceTo(game.Game.Player)).First().Position - game.Game.Player.Position;
                     game.Key(Math.Abs(step.X) <= 1 && Math.Abs(step.Y) <= 1 ? Towards[(step.X + 1, step.Y + 1)] : Keys.D5);
                     bool reacting = Enemies(game).Any(e => e.HasComponent<Reaction>(false));
-                    game.Step(40);
+                    game.Step(FramesBetweenTurns);
                     if (reacting && !Enemies(game).Any(e => e.HasComponent<Reaction>(false))) reactionsGone++;
                 }
                 Assert.Equal(2, reactionsGone);
@@ -113,7 +113,7 @@ namespace MadIsland.Tests
                 Lay(game);
                 game.Key(Keys.Escape);
                 while (game.Game.GetRecordedInput().Count > 0) game.Step();
-                game.Step(40);
+                game.Step(FramesBetweenTurns);
                 Assert.Equal(played, Describe(game));
             }
         }
@@ -124,10 +124,16 @@ namespace MadIsland.Tests
             [(2, 1)] = Keys.Right, [(0, 2)] = Keys.NumPad1, [(1, 2)] = Keys.Down, [(2, 2)] = Keys.NumPad3,
         };
 
+        /// <summary>
+        /// More than a second of game time at 60 updates a second: the reaction bubbles' timers
+        /// run out between turns, as they do for a player.
+        /// </summary>
+        private const int FramesBetweenTurns = 70;
+
         private static void Play(TestGame game, Keys key)
         {
             game.Key(key);
-            game.Step(40);
+            game.Step(FramesBetweenTurns);
         }
 
         private static IEnumerable<IRogueEntity> Enemies(TestGame game)

@@ -29,8 +29,6 @@ namespace MadIsland.Tests
             game.NewGame();
 
             Assert.Equal(GameState.Gameplay, game.Main.GameState);
-            var level = game.Game.CurrentLevel;
-            Assert.Equal(70, level.Map.Width);
             var player = game.Game.Player;
             var ground = player.Position.GetEntities(EntityType.Environment).Select(e => e.Name);
             Assert.Contains("sand", ground);

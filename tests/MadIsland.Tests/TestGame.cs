@@ -94,15 +94,6 @@ namespace MadIsland.Tests
             Step(2);
         }
 
-        /// <summary>
-        /// Plays buttons through the replay path, one a frame, as the game's own replay does.
-        /// </summary>
-        public void Press(params ObservableButton[] buttons)
-        {
-            Game.SetReplay(Array.ConvertAll(buttons, b => b.Id));
-            Step(buttons.Length + 1);
-        }
-
         public void Dispose()
         {
             Main.Dispose();

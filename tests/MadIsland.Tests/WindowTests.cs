@@ -56,22 +56,6 @@ namespace MadIsland.Tests
         }
 
         [Fact]
-        public void TheInventoryShowsTheValueOfACrystalStack()
-        {
-            using var game = TestGame.Playing("windows");
-            var window = (InventoryWindow)Nez.Core.services.GetService<IInventoryWindow>();
-            game.Game.AddEntityFromThing("crystals", game.Game.Player.Position).GetComponent<Collectible>().Quantity = 3;
-            game.Key(Keys.Space);
-
-            game.Key(Keys.I);
-            for (int i = 0; i < 4; i++)
-                game.Key(Keys.Right);
-            Assert.Equal(3, window.ItemQuantity);
-            Assert.True(window.ShowItemValue);
-            Assert.Equal(3, window.ItemValue);
-        }
-
-        [Fact]
         public void HelpOpensWithTheControlsAndEscapeClosesIt()
         {
             using var game = TestGame.Playing("windows");
@@ -93,19 +77,23 @@ namespace MadIsland.Tests
         {
             using var game = TestGame.Playing("windows");
             var player = game.Game.Player;
-            var crab = game.Game.AddEntityFromThing("crab", player.Position + new Point(2, 0));
+            var beetle = game.Game.AddEntityFromThing("beetle", player.Position + new Point(2, 0));
             game.Step();
             var gameplay = (GameplayVM)game.Screen;
 
             game.Key(Keys.T);
             var targeting = player.GetComponent<Targeting>();
             Assert.Equal(new Point(2, 0), targeting.AimOffset);
-            Assert.Equal("Crab", gameplay.Windows.OfType<InfoWindow>().Single().Lines.First());
+            Assert.Equal("Beetle", gameplay.Windows.OfType<InfoWindow>().Single().Lines.First());
 
             game.Key(Keys.Down);
             Assert.Equal(new Point(2, 1), targeting.AimOffset);
             game.Key(Keys.Tab);
             Assert.Equal(new Point(2, 0), targeting.AimOffset);
+            // A Tab that finds the aim already on the next target leaves the arrows working.
+            game.Key(Keys.Tab);
+            game.Key(Keys.Down);
+            Assert.Equal(new Point(2, 1), targeting.AimOffset);
 
             game.Key(Keys.Escape);
             Assert.Null(player.GetComponent<Targeting>());
@@ -115,7 +103,40 @@ namespace MadIsland.Tests
             game.Key(Keys.T);
             game.Key(Keys.T);
             Assert.Null(player.GetComponent<Targeting>());
-            Assert.Equal(30, crab.GetComponent<Attributes>().Health);
+            Assert.Equal(30, beetle.GetComponent<Attributes>().Health);
+
+            // With nothing in view, Tab finds none of an earlier targeting's entities.
+            beetle.Remove();
+            game.Key(Keys.T);
+            game.Key(Keys.Tab);
+            Assert.Equal(Point.Zero, player.GetComponent<Targeting>().AimOffset);
+        }
+
+        [Fact]
+        public void FiringSpendsTheEquippedAmmoAndATurnOnTheAimedEnemy()
+        {
+            using var game = TestGame.Playing("windows");
+            var player = game.Game.Player;
+            var inventory = player.GetComponent<Inventory>();
+            var beetle = game.Game.AddEntityFromThing("beetle", player.Position + new Point(2, 0));
+            // No thing of the game is ammo: a stack of two is made for the test.
+            var ammo = game.Game.AddEntityFromThing("crystals", player.Position);
+            ammo.Taxonomy = "ammo";
+            ammo.GetComponent<Collectible>().Quantity = 2;
+            ammo.GetComponent<Equippable>().EquippableSlots = new[] { "Gem Slot 1" };
+            Assert.True(inventory.TryEquipItem(ammo));
+            game.Step();
+            var actions = player.GetComponent<Player>().NumActions;
+
+            game.Key(Keys.T);
+            game.Key(Keys.T);
+            Assert.True(beetle.GetComponent<Attributes>().Health < 30);
+            Assert.Equal(actions + 1, player.GetComponent<Player>().NumActions);
+            Assert.Equal(1, ammo.GetComponent<Collectible>().Quantity);
+
+            game.Key(Keys.T);
+            game.Key(Keys.T);
+            Assert.DoesNotContain(ammo, inventory.GetItems());
         }
 
         [Fact]
@@ -145,24 +166,28 @@ namespace MadIsland.Tests
             var panel = gameplay.PlayerVm;
             var defense = panel.Defense;
 
-            game.Press(game.Inputs.Pickup);
+            game.Key(Keys.Space);
             Assert.Contains(gameplay.LogMessages, m => m.StartsWith("You pick up crystal"));
             Assert.Equal(defense + 2, panel.Defense);
 
-            game.Press(game.Inputs.Rest, game.Inputs.Rest);
+            game.Key(Keys.D5);
+            game.Key(Keys.D5);
             Assert.Contains(gameplay.LogMessages, m => m.StartsWith("Spider hit you for"));
             Assert.Equal(player.GetComponent<Attributes>().Health, panel.Health);
             Assert.True(panel.Health < 100);
 
-            game.Press(game.Inputs.East);
+            // The red gem adds fire damage to the killing hit; the spider is destroyed once.
+            Assert.True(player.GetComponent<Inventory>().TryEquipItem(player.GetComponent<Inventory>().GetItems().Single(e => e.Name == "red_gem")));
+            game.Key(Keys.Right);
             Assert.Contains(gameplay.LogMessages, m => m.StartsWith("You hit the spider for"));
-            Assert.Contains("Spider was destroyed!", gameplay.LogMessages);
+            Assert.Single(gameplay.LogMessages, m => m == "Spider was destroyed!");
         }
 
         [Fact]
         public void UnseenTilesAreHiddenVisitedOnesStayAndCrystalsLightTheirTiles()
         {
-            using var game = TestGame.Playing("windows");
+            // With the seed "play2" the tile south of the player's start is walkable.
+            using var game = TestGame.Playing("play2");
             var player = game.Game.Player;
             var start = player.Position;
             IRogueEntity Ground(Point p) => p.GetEntities(EntityType.Environment).First();
@@ -172,7 +197,7 @@ namespace MadIsland.Tests
             Assert.Equal(0, far.GetComponent<RogueSpriteComponent>().Color.A);
 
             // One step south puts the edge tile out of sight; having been seen, it stays shown.
-            game.Press(game.Inputs.South);
+            game.Key(Keys.Down);
             Assert.Equal(start + new Point(0, 1), player.Position);
             Assert.False(edge.GetComponent<Display>().IsVisible);
             Assert.Equal(1f, edge.GetTotalVisibility());

@@ -290,7 +290,7 @@ namespace RogueCore
                 }
                 this._game.Initialize(gameData);
 
-                // The game becomes the active Nez scene. Setting Playing enables the game-over
+                // The game becomes the active Nez scene. Setting Gameplay enables the game-over
                 // check in update.
                 scene = this._game;
                 this.GameState = GameState.Gameplay;
@@ -346,7 +346,7 @@ namespace RogueCore
         void IUpdatableManager.update()
         {
             // Only a running game is checked. After GameOver nothing here runs until a new game
-            // sets Playing.
+            // sets Gameplay.
             if (this.GameState != GameState.Gameplay)
             {
                 return;

@@ -93,18 +93,12 @@ namespace EmptyKeys.UserInterface.Controls
 
     public class ControlTemplate
     {
-        internal readonly Type TargetType;
-        internal readonly Func<UIElement, UIElement> CreateMethod;
-
         public ControlTemplate(Func<UIElement, UIElement> createMethod)
         {
-            CreateMethod = createMethod;
         }
 
         public ControlTemplate(Type targetType, Func<UIElement, UIElement> createMethod)
         {
-            TargetType = targetType;
-            CreateMethod = createMethod;
         }
     }
 }

@@ -6,15 +6,12 @@ namespace EmptyKeys.UserInterface.Data
     /// <summary>Kept as assigned; never evaluated.</summary>
     public class Binding
     {
-        internal readonly string Path;
-
         public Binding()
         {
         }
 
         public Binding(string path)
         {
-            Path = path;
         }
 
         public object Source { get; set; }

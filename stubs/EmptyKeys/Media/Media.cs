@@ -5,15 +5,12 @@ namespace EmptyKeys.UserInterface.Media
 {
     public struct ColorW
     {
-        internal readonly Microsoft.Xna.Framework.Color Value;
-
-        public ColorW(int r, int g, int b) : this(r, g, b, 255)
+        public ColorW(int r, int g, int b)
         {
         }
 
         public ColorW(int r, int g, int b, int a)
         {
-            Value = new Microsoft.Xna.Framework.Color(r, g, b, a);
         }
     }
 
@@ -23,21 +20,15 @@ namespace EmptyKeys.UserInterface.Media
 
     public class SolidColorBrush : Brush
     {
-        internal readonly ColorW Color;
-
         public SolidColorBrush(ColorW color)
         {
-            Color = color;
         }
     }
 
     public class FontFamily
     {
-        internal readonly string FamilyName;
-
         public FontFamily(string familyName)
         {
-            FamilyName = familyName;
         }
     }
 

@@ -17,8 +17,6 @@ namespace EmptyKeys.UserInterface.Mvvm
 
     public class WindowViewModel : ViewModelBase
     {
-        internal readonly string WindowTemplateResourceKey;
-
         private float _left;
         private float _top;
         private float _width;
@@ -30,7 +28,6 @@ namespace EmptyKeys.UserInterface.Mvvm
 
         public WindowViewModel(string windowTemplateResourceKey)
         {
-            WindowTemplateResourceKey = windowTemplateResourceKey;
         }
 
         public float Left { get => _left; set => SetProperty(ref _left, value, nameof(Left)); }

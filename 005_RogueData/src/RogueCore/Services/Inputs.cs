@@ -7,8 +7,7 @@ using Nez;
 namespace RogueCore.Services
 {
     /// <summary>
-    /// The game's buttons, bound to the keys that the help window lists. Nothing fires while Ctrl
-    /// is down, so Ctrl+S and the like reach only GlobalInputManager.
+    /// The game's buttons, bound to the keys that the help window lists.
     /// </summary>
     public class Inputs : IUpdatableManager
     {
@@ -88,10 +87,9 @@ namespace RogueCore.Services
 
         void IUpdatableManager.update()
         {
-            bool enabled = !Input.isKeyDown(Keys.LeftControl) && !Input.isKeyDown(Keys.RightControl);
             foreach (ObservableButton button in _buttons.Values)
             {
-                button.Update(enabled);
+                button.Update();
             }
 
             _currentButton = _buttons.Values.FirstOrDefault(b => b != Everything && b.IsPressed());

@@ -46,9 +46,9 @@ namespace RogueCore.Services
         /// <summary>
         /// Reads this frame's state. Inputs sets every button before it raises any.
         /// </summary>
-        internal void Update(bool enabled)
+        internal void Update()
         {
-            _isPressed = enabled && _isDown();
+            _isPressed = _isDown();
         }
 
         internal void Raise()

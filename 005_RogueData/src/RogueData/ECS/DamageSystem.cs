@@ -53,6 +53,10 @@ namespace RogueData.ECS
                 ResolveDamage(entity, damage, source);
 
                 entity.RemoveComponent(damage);
+
+                // A dead entity takes no further damage, so it is destroyed and logged once.
+                if (!entity.IsAlive())
+                    break;
             }
         }
 

@@ -90,6 +90,7 @@ namespace RogueData.ECS
 				.OrderBy(e => e.GetDistanceTo(targeting.Entity))
 				.ToList();
 
+			_visibleEntities.Clear();
 			if (visibleEntities.IsEmpty())
 			{
 				// With nothing visible the cursor rests on the player with a zero AimOffset and no
@@ -112,7 +113,6 @@ namespace RogueData.ECS
 					closestEntity = visibleEntities.OrderBy(e => e.GetDistanceTo(closestEntity)).First();
 			}
 
-			_visibleEntities.Clear();
 			for (var i = 0; i < entities.Count; i++)
 				_visibleEntities.AddLast(entities[i]);
 
@@ -212,6 +212,9 @@ namespace RogueData.ECS
 
 			if (targeting.TargetNextEntity && _visibleEntities.Any())
 			{
+				// The cycle request is consumed here, even when the aim is already on the next
+				// target.
+				targeting.TargetNextEntity = false;
 				LinkedListNode<IRogueEntity> nextTarget = null;
 				if ((_currentTarget != null) && (_currentTarget.List != null))
 				{
@@ -229,7 +232,7 @@ namespace RogueData.ECS
 				dy = aim.Y;
 			}
 
-			// Pending direction and cycle requests are consumed once a step is produced.
+			// A pending direction is consumed once a step is produced.
 			if ((dx != 0) || (dy != 0))
 			{
 				targeting.MoveTarget = RogueDirections.None;
@@ -272,9 +275,9 @@ namespace RogueData.ECS
 					var collectible = item.GetComponent<Collectible>();
 					if (collectible != null)
 					{
+						collectible.Quantity--;
 						if (collectible.Quantity == 0)
 							inventory.RemoveItem(item);
-						collectible.Quantity--;
 					}
 
 					// Costs BaseAttackCost time units and counts as a player action.

@@ -139,10 +139,11 @@ namespace RogueData.ECS
 
         internal void RemoveComponent(IRogueComponent component, IRogueEntity parentEntity)
         {
-            // The entity leaves every matcher naming this type, even one it would still match
-            // through other components.
+            _componentDb[parentEntity.Id].Remove(component);
+            // The entity leaves the matchers naming this type that it no longer matches through
+            // its other components.
             foreach (KeyValuePair<RogueSystemMatcher, HashSet<IRogueEntity>> kvp in _matcherDb
-                .Where(m => m.Key.HasComponentType(component.GetType())))
+                .Where(m => m.Key.HasComponentType(component.GetType()) && !m.Key.IsMatch(parentEntity)))
             {
                 kvp.Value.Remove(component.Entity);
             }
@@ -161,7 +162,6 @@ namespace RogueData.ECS
             
             // Cleared only after component.Entity has been used to leave the matchers.
             component.Entity = null;
-            _componentDb[parentEntity.Id].Remove(component);
         }
 
         internal IReadOnlyList<IRogueComponent> GetComponentsForEntity(IRogueEntity parentEntity)
