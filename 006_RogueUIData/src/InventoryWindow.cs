@@ -325,7 +325,7 @@ namespace RogueUIData
             // Items whose Equippable has StaysEquipped set are never dropped.
             if (_selectedItem != null
                 && _selectedItem.ItemEntity != null
-                && !_selectedItem.ItemEntity.GetComponent<Equippable>().StaysEquipped)
+                && !(_selectedItem.ItemEntity.GetComponent<Equippable>()?.StaysEquipped ?? false))
             {
                 _inventory.DropItem(_selectedItem.ItemEntity);
                 // Only this tile is cleared. The next Update rebuilds from the inventory, which

@@ -7,6 +7,7 @@ using Nez;
 using RogueCore;
 using RogueData.ECS;
 using RogueData.Extensions;
+using RogueData.Helpers;
 using RogueData.Maps;
 using Xunit;
 
@@ -89,14 +90,24 @@ namespace MadIsland.Tests
             var system = new AaiSystem(game.Game);
             game.Game.EcsManager.AddLiveSystem(system);
             var player = game.Game.Player;
-            // A new beetle has no time to move (priority 0), but may attack the player beside it (1).
+            // A new beetle has no time to attack the player beside it.
             var beetle = game.Game.AddEntityFromThing("beetle", player.Position + new Point(1, 0));
             beetle.GetComponent<AI>().ChanceToFail = 0;
+            system.ProcessEntity(beetle);
+            Assert.Null(beetle.GetComponent<Combat>());
 
+            // 100 points pay for the attack (priority 1) but not for its move (111, priority 0).
+            beetle.GetComponent<Actor>().TimePool = 100;
             system.ProcessEntity(beetle);
 
             Assert.Null(beetle.GetComponent<Movement>());
             Assert.Equal(player.Id, beetle.GetComponent<Combat>().TargetId);
+
+            // A health-scaled cost at a base Health below zero is unbounded, not negative.
+            var attributes = beetle.GetComponent<Attributes>();
+            attributes.HealthAffectsMovement = true;
+            attributes.Health = -5;
+            Assert.Equal(int.MaxValue, beetle.GetMoveCost());
         }
 
         [Fact]
@@ -150,6 +161,10 @@ namespace MadIsland.Tests
             Assert.All(maps, m => Assert.Contains(m.GetBlockingTiles(), t => t.X == 0));
             Assert.All(maps, m => Assert.True(m.WalkableRegions.Count >= 2));
             Assert.Contains(maps, m => m.GetBlockingTiles().Where(t => t.X == 5).Min(t => t.Y) > 6);
+
+            // The winding path's scatter of walls leaves its two ends open, so each search succeeds.
+            Nez.Random.setSeed(1);
+            Assert.All(Enumerable.Range(0, 5), _ => Assert.NotEmpty(MapHelper.GetWindingPath(new Point(0, 20), new Point(5, 30), 6, 40)));
         }
     }
 }

@@ -80,6 +80,12 @@ namespace MadIsland.Tests
             Assert.Contains(clearing.GetEntities(), e => e.IsRelatedTo("character.mob.enemy"));
 
             player.Position = new Point(1, player.Position.Y);
+            // Crystals listed on the edge tile before its ground, which holds the exit.
+            var edge = new Point(0, player.Position.Y);
+            var ground = edge.GetEntities(InteractionTypes.All).Single();
+            ground.Position = player.Position;
+            Place(game, "crystals", new Point(-1, 0));
+            ground.Position = edge;
             game.Key(Keys.Left);
             Assert.Equal(island.Id, game.Game.CurrentLevel.Id);
             Assert.Equal(tile, player.Position);
@@ -141,6 +147,12 @@ namespace MadIsland.Tests
             Assert.True(snake.GetDistanceTo(player) >= 2);
             game.Key(Keys.D5);
             Assert.Contains(game.Game.CurrentLevel.GetEntities(), e => e.Name == "beetle_ally");
+
+            // A teleport with no pass-through entity within awareness leaves its entity in place.
+            var gem = Place(game, "red_gem", new Point(0, 2));
+            gem.AddComponent(new TeleportEffect());
+            game.Key(Keys.D5);
+            Assert.Equal(start + new Point(0, 2), gem.Position);
         }
 
         [Fact]
@@ -175,6 +187,8 @@ namespace MadIsland.Tests
             Assert.Equal(5, window.ItemQuantity);
             Assert.True(window.ShowItemValue);
             Assert.Equal(5, window.ItemValue);
+            // A carried item that is not equippable drops too.
+            crystals.RemoveComponent<Equippable>();
             game.Key(Keys.D);
             Assert.DoesNotContain(crystals, player.GetComponent<Inventory>().GetItems());
             Assert.Equal(player.Position, crystals.Position);

@@ -36,6 +36,9 @@ namespace MadIsland.Tests
             var tip = ((GameplayVM)game.Screen).Windows.OfType<InfoWindow>().Single();
             Assert.True(tip.IsVisible);
             Assert.StartsWith("Go 'down' onto the island's surface", tip.Lines.Single());
+            var map = game.Game.CurrentLevel.Map;
+            var gameplay = (GameplayWithMapVM)game.Screen;
+            Assert.Equal(gameplay.MiniMapWidth / map.Width * map.Height, gameplay.MiniMapHeight);
         }
     }
 }

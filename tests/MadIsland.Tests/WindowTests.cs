@@ -50,6 +50,14 @@ namespace MadIsland.Tests
             Assert.DoesNotContain(second, inventory.GetItems());
             Assert.Equal(player.Position, second.Position);
 
+            // With both slots full, a gem that stays equipped keeps its slot from a third gem.
+            var gems = inventory.GetItems().ToList();
+            gems[0].GetComponent<Equippable>().StaysEquipped = true;
+            Assert.True(inventory.TryEquipItem(gems[0]));
+            Assert.True(inventory.TryEquipItem(gems[1]));
+            Assert.False(inventory.TryEquipItem(gems[2]));
+            Assert.True(inventory.IsEquipped(gems[0]));
+
             game.Key(Keys.I);
             Assert.False(window.IsVisible);
             Assert.False(game.Game.IsPaused);

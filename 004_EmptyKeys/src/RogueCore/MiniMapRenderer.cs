@@ -57,7 +57,7 @@ namespace RogueCore
             }
 
             // The frame is inset by one pixel and drawn 2 pixels thick.
-            Graphics.instance.batcher.drawHollowRect(new Rectangle((int)xPos + 1, (int)yPos + 1, (int)_miniMap.ActualWidth - 1, (int)_miniMap.ActualHeight - 2),
+            Graphics.instance.batcher.drawHollowRect(new Rectangle((int)xPos + 1, (int)yPos + 1, (int)_miniMap.ActualWidth - 2, (int)_miniMap.ActualHeight - 2),
                 _game.Settings.ForegroundColor, 2);
             Graphics.instance.batcher.end();
         }

@@ -94,23 +94,18 @@ namespace RogueCore.ViewModels
             this._currentInfoWindow.SetText(lines);
             this._currentInfoWindow.IsVisible = true;
 
-            // Windows kept until closed are always added. Timed windows are added only when a save
-            // file exists.
-            if (windowLifetime == WindowLifetime.UntilClosed || GameData.HasSaveFile())
-            {
-                this.Windows.Add(this._currentInfoWindow);
-            }
+            this.Windows.Add(this._currentInfoWindow);
 
             if (windowLifetime != WindowLifetime.UntilClosed)
             {
                 // The lifetime value is the delay in seconds, so 3 hides the window after 3 s.
+                InfoWindow timedWindow = this._currentInfoWindow;
                 Core.schedule(
                               (float)windowLifetime,
                               _ =>
                               {
-                                  // This hides whichever window is current when the timer fires,
-                                  // which may be a newer one.
-                                  this.HideInfoWindow();
+                                  // Only this window is hidden, not a newer one shown since.
+                                  this.Windows.Remove(timedWindow);
                               });
             }
         }

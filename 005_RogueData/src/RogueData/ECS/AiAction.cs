@@ -100,7 +100,7 @@ namespace RogueData.ECS
         /// <summary>
         /// The last attacker stays the target while it is still attackable; otherwise the stored
         /// attacker id is cleared. Failing that, the most hated neighbour is taken. Priority is the
-        /// target's hate score, or 0 without a target.
+        /// target's hate score, or 0 without a target or without the time the attack costs.
         /// </summary>
         internal override void SetPriority()
         {
@@ -122,7 +122,7 @@ namespace RogueData.ECS
                 _attackTarget = GetTargetEntity();
             }
 
-            _priority = _attackTarget.IsValid() ? GetHateScore(_attackTarget) : 0f;
+            _priority = _attackTarget.IsValid() && _actor.CanAct(_entity.GetAttackCost()) ? GetHateScore(_attackTarget) : 0f;
         }
 
         private bool CanAttack(IRogueEntity targetEntity)

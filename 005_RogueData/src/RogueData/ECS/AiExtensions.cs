@@ -48,16 +48,17 @@ namespace RogueData.ECS
 
         public static void MoveTowards(this IRogueEntity source, Point targetPosition)
         {
-            source.GetComponent<Actor>()
-                .RemoveTime(source.GetMoveCost());
-
             var position = source.Position;
-            // Standing on the target gives no heading, so a random step is taken instead.
+            // Standing on the target gives no heading, so a random step, which charges the move
+            // cost itself, is taken instead.
             if (position.Equals(targetPosition))
             {
                 source.MoveRandom();
                 return;
             }
+
+            source.GetComponent<Actor>()
+                .RemoveTime(source.GetMoveCost());
 
             // Visited tiles are not excluded here, so the entity may step back onto one when it is
             // closer.

@@ -173,13 +173,13 @@ namespace RogueData.ECS
 
         /// <summary>
         /// Divides by the health ratio, so the cost rises as health falls: 100 at half health gives
-        /// 200.
+        /// 200. At a base Health of 0 or below the cost is int.MaxValue, as for zero base Attack.
         /// </summary>
         public static int GetHealthAdjustedCost(this Attributes attributes, int timeCost)
         {
             var ratio =  (float)attributes.Health / attributes.MaxHealth;
           
-            return (int)Math.Round(timeCost / ratio);
+            return ratio > 0 ? (int)Math.Round(timeCost / ratio) : int.MaxValue;
         }
 
         public static int GetMoveCost(this IRogueEntity entity)

@@ -20,7 +20,7 @@ namespace RogueData.ECS
             }
 
             IRogueEntity defender = entity.GetComponent<Combat>().TargetEntity();
-            var attributes = defender.GetComponent<Attributes>();
+            var attributes = defender?.GetComponent<Attributes>();
             if (attributes != null) {
                 entity.LogDebugMessage(entity.Name + " attacks " + defender.Name);
 
@@ -45,8 +45,8 @@ namespace RogueData.ECS
                 ResolveCombat(entity, defender);
             }
 
-            // Combat is removed even when the target has no Attributes, so each attack lasts one
-            // pass.
+            // Combat is removed even when the target is gone or has no Attributes, so each attack
+            // lasts one pass.
             entity.RemoveComponent<Combat>();
         }
 

@@ -30,8 +30,8 @@ namespace RogueData.ECS
 
                         IReadOnlyList<IRogueEntity> surroundingEntities = entity.GetSurroundingEntities(InteractionTypes.All, entity.Awareness());
                         // The destination is a random pass-through entity within the entity's
-                        // awareness range.
-                        IRogueEntity teleportDestination = entity.GetEntitiesCanInteractWith(surroundingEntities, InteractionTypes.PassThrough).ToList().RandomElement(Nez.Random.random);
+                        // awareness range; with none there, the entity stays where it is.
+                        IRogueEntity teleportDestination = entity.GetEntitiesCanInteractWith(surroundingEntities, InteractionTypes.PassThrough).DefaultIfEmpty(entity).RandomElement(Nez.Random.random);
                         entity.Position = teleportDestination.Position;
                     } else if (effectType == typeof (ExplosionEffect)) {
                         var explosion = (ExplosionEffect) effect;

@@ -64,12 +64,14 @@ namespace RogueData.ECS
 			if (comp != null)
 			{
 				var slots = comp.EquippableSlots.ToList();
-				// A free slot is preferred. If none is free, the first listed slot is taken and
-				// its current item is unequipped.
-				var slot = slots.FirstOrDefault(s => IsEquippedSlotAvailable(s)) ?? slots.First();
+				// A free slot of this inventory is preferred. If none is free, the first listed slot
+				// is taken and its current item is unequipped.
+				var slot = slots.FirstOrDefault(s => EquippedItemSlots.Contains(s) && IsEquippedSlotAvailable(s)) ?? slots.First();
 
-				// The chosen slot must also be one this inventory has.
-				if (slot != null && EquippedItemSlots.Contains(slot))
+				// The chosen slot must also be one this inventory has, and its current item must
+				// not be one that stays equipped.
+				if (slot != null && EquippedItemSlots.Contains(slot)
+					&& !(GetEquippedItemIdBySlot(slot).TryGetEntity()?.GetComponent<Equippable>()?.StaysEquipped ?? false))
 				{
 					EquipItem(slot, item);
 					equipped = true;

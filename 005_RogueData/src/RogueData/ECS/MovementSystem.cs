@@ -137,7 +137,7 @@ namespace RogueData.ECS
 			if (!entity.IsPlayer())
 				return true;
 
-			var exit = targetEntities.Select(e => e.GetComponent<LevelExit>()).FirstOrDefault();
+			var exit = targetEntities.Select(e => e.GetComponent<LevelExit>()).WhereNotNull().FirstOrDefault();
 			if (exit != null && exit.IsAutomaticallyTriggered && entity.CanInteractWith(exit.Entity, InteractionTypes.PassThrough))
 				Game.UpdateLevel(exit);
 			return true;

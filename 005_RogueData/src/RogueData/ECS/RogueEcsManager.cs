@@ -283,7 +283,7 @@ namespace RogueData.ECS
             _matcherDb.Clear();
             _entityDb.Clear();
             _componentDb.Clear();
-            _trackedComponentsDb.Clear();
+            foreach (List<IRogueComponent> components in _trackedComponentsDb.Values) components.Clear();
             
             _renderables.Clear();
             

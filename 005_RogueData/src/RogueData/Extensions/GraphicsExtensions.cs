@@ -11,7 +11,7 @@ namespace RogueData.Extensions
         {
             IReadOnlyList<Point> points = source.GetPointsBetween(target);
 
-            for (int i = 1; i < points.Count; i++)
+            for (int i = 0; i < points.Count; i++)
             {
                 Vector2 position = points[i].ToWorldPosition();
                 Color tileColor = color.lerp(Color.Black, i / (float)points.Count);

@@ -7,8 +7,8 @@ namespace RogueData.Helpers
     public static class EmptyKeysHelper
     {
         /// <summary>
-        /// Depth-first pre-order: each element comes before its descendants. Content is cast to
-        /// UIElement. A null Content yields a null entry.
+        /// Depth-first pre-order: each element comes before its descendants. Content that is a
+        /// UIElement is followed; other content, such as text or none, adds no entry.
         /// </summary>
         public static IEnumerable<UIElement> Flatten(this IEnumerable<UIElement> elements)
         {
@@ -24,8 +24,8 @@ namespace RogueData.Helpers
                             yield return panelElement;
                         }
                         break;
-                    case ContentControl control:
-                        foreach (var contentElement in Flatten(new[] { (UIElement) control.Content }))
+                    case ContentControl control when control.Content is UIElement content:
+                        foreach (var contentElement in Flatten(new[] { content }))
                         {
                             yield return contentElement;
                         }

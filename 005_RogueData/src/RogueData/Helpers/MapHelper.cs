@@ -33,6 +33,10 @@ namespace RogueData.Helpers
                 }
             }
 
+            // The start and end are kept open, so the search can begin and end there.
+            graph.walls.Remove(start);
+            graph.walls.Remove(end);
+
             var geometricFigure = graph.search(start, end);
             if (geometricFigure != null)
             {

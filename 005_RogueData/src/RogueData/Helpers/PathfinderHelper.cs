@@ -35,8 +35,7 @@ namespace RogueData.Helpers
                     break;
                 }
 
-                // Tiles that already have a PreviousTile are filtered out, so each tile keeps the
-                // first predecessor that reached it.
+                // Tiles already reached stay among the neighbours, so a cheaper route updates them.
                 foreach (var neighbor in GetValidNeighborTiles(current, sourceEntity.Game.Settings))
                 {
                     int newCost = current.CostSoFar + neighbor.Cost;
@@ -106,7 +105,9 @@ namespace RogueData.Helpers
                     break;
                 }
 
-                foreach (var neighbor in GetValidNeighborTiles(current, sourceEntity.Game.Settings)) 
+                // Tiles that already have a PreviousTile are skipped, so each tile keeps the first
+                // predecessor that reached it.
+                foreach (var neighbor in GetValidNeighborTiles(current, sourceEntity.Game.Settings).Where(n => n.PreviousTile == null)) 
                 {
                     neighbor.PreviousTile = current;
                     _queue.Enqueue(neighbor);
@@ -146,15 +147,14 @@ namespace RogueData.Helpers
         }
 
         /// <summary>
-        /// ToList takes a snapshot, because callers set PreviousTile while iterating, which would
-        /// otherwise change this filter mid-loop.
+        /// Walkable neighbours, diagonal ones only when diagonal movement is allowed; tiles already
+        /// reached are included.
         /// </summary>
         public static IEnumerable<MapTile> GetValidNeighborTiles(MapTile current, RogueSettings settings)
         {
             return current
                 .SafeNeighborTiles
                 .Where(c => c.IsWalkable 
-                    && c.PreviousTile == null 
                     && (settings.AllowDiagonalMovement || c.Point.IsCardinalOffsetFrom(current.Point)))
                 .ToList();
         }

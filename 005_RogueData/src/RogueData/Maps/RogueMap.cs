@@ -304,13 +304,14 @@ namespace RogueData.Maps
 
         /// <summary>
         /// Breadth-first flood over cardinal neighbours that share the start tile's walkability.
-        /// Neighbours are marked visited when queued rather than when dequeued.
+        /// Tiles, the start too, are marked visited when queued rather than when dequeued.
         /// </summary>
         private MapRegion GetRegion(MapTile startingTile)
         {
             var tiles = new List<MapTile>();
             var queue = new Queue<MapTile>();
             queue.Enqueue(startingTile);
+            startingTile.IsVisited = true;
 
             while (queue.Count > 0)
             {
