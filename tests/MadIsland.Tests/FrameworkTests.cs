@@ -79,8 +79,8 @@ namespace MadIsland.Tests
             ally.AddComponent(new AutoInput());
             game.Step();
 
-            var step = start + ally.GetComponent<Movement>().Direction.GetPositionOffset(1);
-            Assert.True(step.GetDistanceTo(enemy.Position) < 2);
+            // A frame can run more than one update, so the step is read from where the ally stands.
+            Assert.True(ally.GetComponent<Movement>().TargetPosition.GetDistanceTo(enemy.Position) < 2);
         }
 
         [Fact]
