@@ -6,7 +6,6 @@ namespace RogueCore.ViewModels
     using EmptyKeys.UserInterface.Mvvm;
     using Microsoft.Xna.Framework;
     using Nez;
-    using RogueCore.Data;
     using RogueData.Interfaces;
     using RogueUIData;
 
