@@ -10,7 +10,7 @@ namespace DebugUtils {
     /// </summary>
     public DebugTimer(string message) {
       this._message = message;
-      if (System.Diagnostics.Debugger.IsAttached) {
+      if (Debugger.IsAttached) {
         this._timer = Stopwatch.StartNew();
       }
     }
