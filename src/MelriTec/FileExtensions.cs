@@ -28,7 +28,7 @@ namespace MelriTec
         /// <summary>
         /// Returns a uniform random file.
         /// </summary>
-        /// <param name="folder">The root folder to searck for files.</param>
+        /// <param name="folder">The root folder to search for files.</param>
         /// <param name="searchOption">Whether or not sub folders should be queried.</param>
         /// <returns></returns>
         public static string TryGetRandomFile(string folder, SearchOption searchOption)
@@ -91,7 +91,7 @@ namespace MelriTec
                 right *= 2;
             }
 
-            // Binary bearch the next correct index.
+            // Binary search the next correct index.
             while (right != left + 1)
             {
                 // Invariant: the file for left exists and the one for right does not. This finds
