@@ -158,9 +158,9 @@ namespace MadIsland
             _islandCenter = centerTile.Point;
             AddEntityFromThing("lava", centerTile.Point);
 
-            var volcanoTilePoints = new HashSet<MapTile> {centerTile};
+            var volcanoTiles = new HashSet<MapTile> {centerTile};
 
-            var allTiles = new List<MapTile> {centerTile};
+            var previousRing = new List<MapTile> {centerTile};
 
             MapTile RandomNeighborTile(MapTile t) =>
                 Nez.Random.chance(0.75f) ? t : null;
@@ -172,7 +172,7 @@ namespace MadIsland
             for (var i = 0; i < 5; i++)
             {
                 var neighborTiles =
-                    allTiles.SelectMany(t => t.SafeNeighborTiles.Where(t2 => t2.IsWalkable && !volcanoTilePoints.Contains(t2)))
+                    previousRing.SelectMany(t => t.SafeNeighborTiles.Where(t2 => t2.IsWalkable && !volcanoTiles.Contains(t2)))
                         .Distinct()
                         .Select(RandomNeighborTile)
                         .WhereNotNull()
@@ -218,11 +218,11 @@ namespace MadIsland
 
                 foreach (var t in neighborTiles)
                 {
-                    volcanoTilePoints.Add(t);
+                    volcanoTiles.Add(t);
                     placedTilesHash.Add(t);
                 }
 
-                allTiles = neighborTiles;
+                previousRing = neighborTiles;
             }
 
             var blockingTilesAll = newLevel.Map.BlockingRegions.SelectMany(r => r.Tiles).ToList();
@@ -273,7 +273,7 @@ namespace MadIsland
             }
 
             var walkableTilesAll = newLevel.Map.WalkableRegions.SelectMany(r => r.Tiles)
-                .Where(t => !volcanoTilePoints.Contains(t))
+                .Where(t => !volcanoTiles.Contains(t))
                 .ToList();
 
             foreach (var t in blockingTilesAll.Where(t => !placedTilesHash.Contains(t)))
@@ -284,27 +284,27 @@ namespace MadIsland
             // Taken before sand is placed, so it can still hold tiles that become sand. The grass
             // and trees loop filters placedTilesHash again for that reason.
             var islandTiles = walkableTilesAll.Where(t => !placedTilesHash.Contains(t)).ToList();
-            var placedTileEntities = new List<MapTile>();
-            var islandWalkableTiles = walkableTilesAll
+            var sandTiles = new List<MapTile>();
+            var sandSeedTiles = walkableTilesAll
                 .Where(t1 => t1.SafeNeighborTiles.Any(t2 => t2.IsBlocking))
                 .ToHashSet();
 
-            foreach (var tile in islandWalkableTiles)
+            foreach (var tile in sandSeedTiles)
             {
-                PlaceSmart(tile, "sand", 0.5f, true, placedTileEntities);
+                PlaceSmart(tile, "sand", 0.5f, true, sandTiles);
             }
 
-            for (var i = 0; i < placedTileEntities.Count; i++)
+            for (var i = 0; i < sandTiles.Count; i++)
             {
-                var smartTile = placedTileEntities[i];
+                var sandTile = sandTiles[i];
 
-                var entity = newLevel.GetEntities(smartTile.Point).First(e => e.IsEnvironment());
+                var entity = newLevel.GetEntities(sandTile.Point).First(e => e.IsEnvironment());
                 var rogueSpriteComponent = entity.GetComponent<RogueSpriteComponent>();
 
                 // Sand seed tiles, which touch a blocking tile, get underwaterTextureData. Tiles
                 // the spread reached further inland get sandTextureData. Their exit Description
                 // stays "sand" either way.
-                if (islandWalkableTiles.Contains(smartTile))
+                if (sandSeedTiles.Contains(sandTile))
                 {
                     rogueSpriteComponent.Subtexture = underwaterTextureData.Item1;
                 }
@@ -330,7 +330,7 @@ namespace MadIsland
             // it.
             var biggestRegion = newLevel.Map.WalkableRegions.OrderBy(r => r.Tiles.Count).Last();
             var spawnPointTiles = biggestRegion.Tiles.ToHashSet();
-            var spawnPointTile = placedTileEntities.Where(spawnPointTiles.Contains).RandomElement(Nez.Random.random);
+            var spawnPointTile = sandTiles.Where(spawnPointTiles.Contains).RandomElement(Nez.Random.random);
             return spawnPointTile.Point;
         }
 
@@ -476,7 +476,7 @@ namespace MadIsland
                     // tagged "character.mob".
                     if (x == 0 || x == levelW - 1 || y == 0 || y == levelH - 1)
                     {
-                        var lowerBoundEntity = AddEntityFromThing(name, new Point(x, y));
+                        var borderEntity = AddEntityFromThing(name, new Point(x, y));
                         var edgeExit = new LevelExit
                         {
                             Direction = RogueDirections.Up,
@@ -484,9 +484,9 @@ namespace MadIsland
                             LevelId = newLevel.Id,
                             IsAutomaticallyTriggered = true
                         };
-                        lowerBoundEntity.AddComponent(edgeExit);
+                        borderEntity.AddComponent(edgeExit);
                         fromExit.ConnectTo(edgeExit);
-                        lowerBoundEntity.AddComponent(
+                        borderEntity.AddComponent(
                             new Interaction
                             {
                                 Identifier = "character.mob",
@@ -514,7 +514,7 @@ namespace MadIsland
             {
                 var crystalType = (CrystalType)Nez.Random.nextInt(4);
                 var entity = AddEntityFromThing("crystals", tile.Point);
-                entity.GetComponent<MadIsland.ECS.Crystal>().Type = crystalType;
+                entity.GetComponent<Crystal>().Type = crystalType;
                 // The enum name is used as the color key, so every CrystalType name must be known
                 // to KeysManager.
                 entity.GetComponent<Display>().SpriteColor = _keysManager.GetColor(crystalType.ToString());
@@ -562,50 +562,50 @@ namespace MadIsland
         protected override RogueMap CreateMap(LevelExit fromExit = null)
         {
             // new game
-            RogueMap RogueMap;
+            RogueMap map;
             if (fromExit == null)
             {
                 // For example, a 60x30 map gives 360.
                 var islandCount = (Settings.MapWidth * Settings.MapHeight) / 5;
-                RogueMap = IslandMap.Create(Settings.MapWidth, Settings.MapHeight, islandCount, 1, 3);
+                map = IslandMap.Create(Settings.MapWidth, Settings.MapHeight, islandCount, 1, 3);
             }
             else if (fromExit.Description.StartsWith("cave:"))
             {
                 // Only cave descents ask for a border.
-                RogueMap = CreateClearingMap(fromExit, true);
+                map = CreateClearingMap(fromExit, true);
             }
             else
             {
-                RogueMap = CreateClearingMap(fromExit, false);
+                map = CreateClearingMap(fromExit, false);
             }
 
-            return RogueMap;
+            return map;
         }
 
         RogueMap CreateClearingMap(LevelExit fromExit, bool createBorder)
         {
-            RogueMap RogueMap;
+            RogueMap map;
             // A third of each dimension with integer division, so a 60x30 map gives 20x10
             // clearings.
             var clearingW = Settings.MapWidth / 3;
             var clearingH = Settings.MapHeight / 3;
             if (fromExit.Description == "grass")
             {
-                RogueMap = EmptyRoomMap.Create(clearingW, clearingH);
+                map = EmptyRoomMap.Create(clearingW, clearingH);
             }
             else if (fromExit.Description == "ash")
             {
-                RogueMap = CaveMap.Create(clearingW, clearingH, 0.8f, 0, null, true);
+                map = CaveMap.Create(clearingW, clearingH, 0.8f, 0, null, true);
             }
             else
             {
                 // Any description other than grass or ash gets a cave map with a random floor
                 // chance between 0.65 and 0.75.
                 var floorChance = Nez.Random.range(0.65f, 0.75f);
-                RogueMap = CaveMap.Create(clearingW, clearingH, floorChance, 0, null, true, createBorder);
+                map = CaveMap.Create(clearingW, clearingH, floorChance, 0, null, true, createBorder);
             }
 
-            return RogueMap;
+            return map;
         }
 
         protected override IRogueEntity CreatePlayer()

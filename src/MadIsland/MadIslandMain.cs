@@ -43,7 +43,6 @@ namespace MadIsland
             Settings.ShouldShowLoadingMessage = true;
             Settings.UseLightFalloff = true;
             Settings.AllowDiagonalMovement = true;
-            Settings.ShouldShowLoadingMessage = true;
             Settings.UseMiniMap = true;
             Settings.Description =
                 "You carry with you four powerful gems that control different elemental powers. Equip them in different" +
@@ -145,8 +144,8 @@ namespace MadIsland
 
             // Holding any item with a GameOver component ends the game while the player is alive,
             // which the game-over view model shows as a win.
-            var goComponent = Game.Player.GetComponent<Inventory>().GetItemsWithComponent<GameOver>().FirstOrDefault();
-            if (goComponent != null)
+            var gameOverItem = Game.Player.GetComponent<Inventory>().GetItemsWithComponent<GameOver>().FirstOrDefault();
+            if (gameOverItem != null)
             {
                 GameState = GameState.GameOver;
             }

@@ -83,14 +83,14 @@ namespace MadIsland.ECS
             // At level 2 with total attack 15, the defender loses 4 health per turn for 10 turns.
             // The hit deals 6 damage, and the explosion has radius 4 and deals 10.
             var healthDrain = -2 * gemLevel;
-            var explosionDamage = (int)(attacker.TotalAttack() * 0.2 * gemLevel);
+            var hitDamage = (int)(attacker.TotalAttack() * 0.2 * gemLevel);
             var radius = 2 * gemLevel;
-            var explosionValue = 5 * gemLevel;
+            var explosionDamage = 5 * gemLevel;
             var turns = 5 * gemLevel;
-            defender.AddComponent(new Damage { Value = explosionDamage, SourceId = attacker.Id, Type = "fire" });
+            defender.AddComponent(new Damage { Value = hitDamage, SourceId = attacker.Id, Type = "fire" });
             defender.AddComponent(new AttributeIncrementer { Value = healthDrain, Type = AttributeType.Health, DisplayInLog = true, TurnLimit = turns, TriggerType = TriggerType.EveryTurn });
             defender.AddComponent(new StatusEffect { EffectColor = _keysManager.GetColor("Red"), TurnLimit = turns, DisplayText = "on fire" });
-            defender.AddComponent(new ExplosionEffect { Damage = explosionValue, Radius = radius, Color = _keysManager.GetColor("Red") });
+            defender.AddComponent(new ExplosionEffect { Damage = explosionDamage, Radius = radius, Color = _keysManager.GetColor("Red") });
         }
 
         private void HandleElectricityAttack(IRogueEntity attacker, IRogueEntity defender)
@@ -121,13 +121,13 @@ namespace MadIsland.ECS
             var lastKilled = attacker.GetComponent<MadIslandPlayer>().LastKilledEnemy;
             // Summons an ally version of the last killed enemy. Before any kill, it falls back to
             // beetle_ally.
-            var lastKilledName = lastKilled != null ? lastKilled + "_ally" : "beetle_ally";
+            var allyIdentifier = lastKilled != null ? lastKilled + "_ally" : "beetle_ally";
             // One single-turn spawner per level, so level 3 summons three allies.
             for (int i = 0; i < gemLevel; i++)
             {
                 attacker.AddComponent(new EntitySpawner
                 {
-                    Identifier = lastKilledName,
+                    Identifier = allyIdentifier,
                     LocationType = RogueCore.SpawnLocationType.Scatter,
                     TurnLimit = 1,
                     TriggerType = TriggerType.FirstTurn

@@ -77,8 +77,8 @@ namespace Costura
             // memory.
             if (fullName.EndsWith(".compressed"))
             {
-                using (var gzipStream = thisAssembly.GetManifestResourceStream(fullName))
-                using (var deflateStream = new System.IO.Compression.DeflateStream(gzipStream, System.IO.Compression.CompressionMode.Decompress))
+                using (var compressedStream = thisAssembly.GetManifestResourceStream(fullName))
+                using (var deflateStream = new System.IO.Compression.DeflateStream(compressedStream, System.IO.Compression.CompressionMode.Decompress))
                 {
                     var memoryStream = new MemoryStream();
                     CopyTo(deflateStream, memoryStream);
