@@ -27,7 +27,7 @@ namespace RogueUIData
 
             // The settings service must be registered. Otherwise settings is null and the next
             // line throws.
-            var settings = Core.services.GetService<RogueSettings>() as RogueSettings;
+            var settings = Core.services.GetService<RogueSettings>();
             AddInstructionText(settings.Instructions);
 
             AddControls();

@@ -27,8 +27,8 @@ namespace RogueUIData
         private readonly IRogueEntity _player;
         private readonly Inventory _inventory;
         private readonly TextureFactory _textureFactory;
-        private readonly int _smallInventorySize;
-        private readonly int _largeInventorySize;
+        private readonly int _carriedTileSize;
+        private readonly int _equippedTileSize;
         private readonly List<IDisposable> _disposables = new List<IDisposable>();
         /// <summary>
         /// Keyed by slot name. A duplicate name in EquippedItemSlots makes Add throw during
@@ -196,14 +196,14 @@ namespace RogueUIData
             if (colorInventorySelected == default(Color)) { colorInventorySelected = Color.Orange; }
             var colorInventoryUnselected = keysManager.TryGetColor("Unselected");
             if (colorInventoryUnselected == default(Color)) { colorInventoryUnselected = Color.DimGray; }
-            _selectedColor = new SolidColorBrush(new ColorW((int)colorInventorySelected.R, colorInventorySelected.G, colorInventorySelected.B, colorInventorySelected.A));
-            _unselectedColor = new SolidColorBrush(new ColorW((int)colorInventoryUnselected.R, colorInventoryUnselected.G, colorInventoryUnselected.B, colorInventoryUnselected.A));
+            _selectedColor = new SolidColorBrush(new ColorW(colorInventorySelected.R, colorInventorySelected.G, colorInventorySelected.B, colorInventorySelected.A));
+            _unselectedColor = new SolidColorBrush(new ColorW(colorInventoryUnselected.R, colorInventoryUnselected.G, colorInventoryUnselected.B, colorInventoryUnselected.A));
             _player = player;
             _inventory = player.GetComponent<Inventory>();
             _textureFactory = Core.services.GetService<TextureFactory>();
-            _smallInventorySize = player.Game.Settings.InventoryItemSize;
+            _carriedTileSize = player.Game.Settings.InventoryItemSize;
             // Equipment tiles are drawn at twice the configured item size.
-            _largeInventorySize = player.Game.Settings.InventoryItemSize * 2;
+            _equippedTileSize = player.Game.Settings.InventoryItemSize * 2;
             
             Width = 1000;
             Height = 750;
@@ -262,7 +262,7 @@ namespace RogueUIData
                 // when the window was built.
                 var item = _equippedBySlot[slot];
                 item.ItemEntity = entity;
-                item.Item.Image = _textureFactory.GetBitmapImage(imagePath, _largeInventorySize, color);
+                item.Item.Image = _textureFactory.GetBitmapImage(imagePath, _equippedTileSize, color);
             }
 
             var unequipped = _inventory.UnequippedItemIds;
@@ -277,7 +277,7 @@ namespace RogueUIData
                     var imagePath = entity.GetComponent<RenderData>().ImagePath;
                     var color = entity.GetComponent<Display>().SpriteColor;
                     UnequippedItems[i].ItemEntity = entity;
-                    UnequippedItems[i].Item.Image = _textureFactory.GetBitmapImage(imagePath, _smallInventorySize, color);
+                    UnequippedItems[i].Item.Image = _textureFactory.GetBitmapImage(imagePath, _carriedTileSize, color);
                 }
             }
 
@@ -375,14 +375,14 @@ namespace RogueUIData
                         var imageItem = new ImageSelectionItemVM()
                         {
                             Text = slotName,
-                            Width = _largeInventorySize,
-                            Height = _largeInventorySize,
+                            Width = _equippedTileSize,
+                            Height = _equippedTileSize,
                             BorderColor = _unselectedColor,
                             Font = Font
                         };
 
                         var item = new SelectionItemVM() { Item = imageItem };
-                        SaveNeighborItems(item, x, y, items);
+                        LinkNeighborItems(item, x, y, items);
                         items[x, y] = item;
                         EquippedItems.Add(item);
                         _equippedBySlot.Add(slotName, item);
@@ -403,14 +403,14 @@ namespace RogueUIData
                 {
                     var imageItem = new ImageSelectionItemVM()
                     {
-                        Width = _smallInventorySize,
-                        Height = _smallInventorySize,
+                        Width = _carriedTileSize,
+                        Height = _carriedTileSize,
                         BorderColor = _unselectedColor,
                         Font = Font
                     };
 
                     var item = new SelectionItemVM() { Item = imageItem };
-                    SaveNeighborItems(item, x, y, items);
+                    LinkNeighborItems(item, x, y, items);
                     items[x, y] = item;
                     UnequippedItems.Add(item);
                 }
@@ -425,13 +425,13 @@ namespace RogueUIData
                 var ratio = (i + 1) / 10f;
                 var yIndex = (int)Math.Max(0, Math.Floor(rows * ratio) - 1);
 
-                var attributeToLeftOf = EquippedItems[i];
-                var inventoryToRightOf = items[0, yIndex];
-                attributeToLeftOf.Right = inventoryToRightOf;
-                inventoryToRightOf.Left = attributeToLeftOf;
+                var equippedTile = EquippedItems[i];
+                var carriedTile = items[0, yIndex];
+                equippedTile.Right = carriedTile;
+                carriedTile.Left = equippedTile;
                 for (int j = rows - 1; j > yIndex; j--)
                 {
-                    items[0, j].Left = attributeToLeftOf;
+                    items[0, j].Left = equippedTile;
                 }
             }
         }
@@ -486,10 +486,9 @@ namespace RogueUIData
             ModifiesAttributes = entity.GetComponents<AttributeModifier>(false).Any();
             if (ModifiesAttributes)
             {
-                var currentDisplayedAttributeDiscriptions = _player.GetAttributeDiscriptions(entity);
-                foreach (var ca in currentDisplayedAttributeDiscriptions)
+                foreach (var description in _player.GetAttributeDescriptions(entity))
                 {
-                    ItemAttributes.Add(ca);
+                    ItemAttributes.Add(description);
                 }
             }
 
@@ -516,7 +515,7 @@ namespace RogueUIData
         /// created in row-major order and passed in before being stored, so those neighbours
         /// already exist.
         /// </summary>
-        private static void SaveNeighborItems(SelectionItemVM item, int itemX, int itemY, SelectionItemVM[,] items)
+        private static void LinkNeighborItems(SelectionItemVM item, int itemX, int itemY, SelectionItemVM[,] items)
         {
             for (int y = -1; y < 2; y++)
             {

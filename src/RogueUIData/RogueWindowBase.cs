@@ -27,8 +27,8 @@ namespace RogueUIData
             var settings = Core.services.GetService<RogueSettings>();
             Font = new FontFamily(settings.DefaultFontName);
             // Only the red, green and blue channels of the settings colors are passed on.
-            var fgColor = new ColorW((int)settings.ForegroundColor.R, (int)settings.ForegroundColor.G, (int)settings.ForegroundColor.B);
-            var bgColor = new ColorW((int)settings.BackgroundColor.R, (int)settings.BackgroundColor.G, (int)settings.BackgroundColor.B);
+            var fgColor = new ColorW(settings.ForegroundColor.R, settings.ForegroundColor.G, settings.ForegroundColor.B);
+            var bgColor = new ColorW(settings.BackgroundColor.R, settings.BackgroundColor.G, settings.BackgroundColor.B);
             Foreground = new SolidColorBrush(fgColor);
             Background = new SolidColorBrush(bgColor);
         }

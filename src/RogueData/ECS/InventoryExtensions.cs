@@ -94,7 +94,7 @@ namespace RogueData.ECS
         /// One line per attribute modifier of the item, with the viewer's value before and after,
         /// e.g. "Attack: +2 (5 -> 7)".
         /// </summary>
-        public static IEnumerable<string> GetAttributeDiscriptions(this IRogueEntity viewer, IRogueEntity item)
+        public static IEnumerable<string> GetAttributeDescriptions(this IRogueEntity viewer, IRogueEntity item)
         {
             var attributes = viewer.GetComponent<Attributes>();
             var descriptions = new List<string>();

@@ -165,7 +165,7 @@ namespace RogueData.ECS
 				}
 				else if (entity.GetComponents<AttributeModifier>(false).Any())
 				{
-					var modifications = sourceEntity.GetAttributeDiscriptions(entity);
+					var modifications = sourceEntity.GetAttributeDescriptions(entity);
 					messages.AddRange(modifications);
 				}
 				var collectible = entity.GetComponent<Collectible>();
