@@ -81,8 +81,8 @@ namespace EmptyKeys.UserInterface.Generated
         private void InitializeComponent()
         {
             this.Background = new SolidColorBrush(new ColorW(255, 255, 255, 0));
-            Binding linqBinding1 = new Binding("Windows");
-            this.SetBinding(OwnedWindowsContentProperty, linqBinding1);
+            Binding binding_OwnedWindows = new Binding("Windows");
+            this.SetBinding(OwnedWindowsContentProperty, binding_OwnedWindows);
             InitializeElementResources(this);
 
             this.e_0 = new Grid();

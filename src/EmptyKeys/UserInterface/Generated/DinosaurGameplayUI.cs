@@ -78,9 +78,9 @@ namespace EmptyKeys.UserInterface.Generated
 
         private void Initialize()
 		{
-			EmptyKeys.UserInterface.Style elem = EmptyKeys.UserInterface.Themes.RootStyle.CreateRootStyle();
-			elem.TargetType = this.GetType();
-			Style = elem;
+			EmptyKeys.UserInterface.Style style = EmptyKeys.UserInterface.Themes.RootStyle.CreateRootStyle();
+			style.TargetType = this.GetType();
+			Style = style;
             InitializeComponent();
         }
         

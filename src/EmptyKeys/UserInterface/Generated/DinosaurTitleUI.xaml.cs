@@ -57,16 +57,16 @@ namespace EmptyKeys.UserInterface.Generated
             this.Background = new SolidColorBrush(new ColorW(255, 255, 255, 0));
             Binding sourceBinding_OwnedWindowsContent = new Binding("Windows");
             this.SetBinding(EmptyKeys.UserInterface.Controls.UIRoot.OwnedWindowsContentProperty, sourceBinding_OwnedWindowsContent);
-            Binding dataContextBinding = new Binding("Foreground");
+            Binding sourceBinding_Foreground = new Binding("Foreground");
             
-            this.SetBinding(Control.ForegroundProperty, dataContextBinding);
+            this.SetBinding(Control.ForegroundProperty, sourceBinding_Foreground);
             
             InitializeElementResources(this);
             
             // e_0
             this.e_0 = new Grid();
             this.Content = this.e_0;
-            ((UIElement)(this.e_0)).Name = "e_0";
+            this.e_0.Name = "e_0";
             RowDefinition e_0_row0 = new RowDefinition();
             e_0_row0.Height = new GridLength(1, GridUnitType.Auto);
             this.e_0.RowDefinitions.Add(e_0_row0);
@@ -87,44 +87,44 @@ namespace EmptyKeys.UserInterface.Generated
             // e_1
             this.e_1 = new StackPanel();
             this.e_0.Children.Add(this.e_1);
-            ((UIElement)(this.e_1)).Name = "e_1";
-            ((UIElement)(this.e_1)).Margin = new Thickness(0F, 50F, 0F, 0F);
+            this.e_1.Name = "e_1";
+            this.e_1.Margin = new Thickness(0F, 50F, 0F, 0F);
             Grid.SetColumn(this.e_1, 1);
             Grid.SetRow(this.e_1, 0);
             
             // e_2
             this.e_2 = new TextBlock();
             this.e_1.Children.Add(this.e_2);
-            ((UIElement)(this.e_2)).Name = "e_2";
-            ((UIElement)(this.e_2)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_2.Name = "e_2";
+            this.e_2.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
             this.e_2.Text = "65 Million";
             Binding sourceBinding_e_2 = new Binding("Font");
-            ((DependencyObject)(this.e_2)).SetBinding(Control.FontFamilyProperty, sourceBinding_e_2);
+            this.e_2.SetBinding(Control.FontFamilyProperty, sourceBinding_e_2);
             this.e_2.TextWrapping = EmptyKeys.UserInterface.Controls.TextWrapping.Wrap;
-            ((Control)(this.e_2)).FontSize = 170.6667F;
+            this.e_2.FontSize = 170.6667F;
             // e_3
             this.e_3 = new TextBlock();
             this.e_1.Children.Add(this.e_3);
-            ((UIElement)(this.e_3)).Name = "e_3";
-            ((UIElement)(this.e_3)).Margin = new Thickness(0F, 10F, 0F, 0F);
-            ((UIElement)(this.e_3)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_3.Name = "e_3";
+            this.e_3.Margin = new Thickness(0F, 10F, 0F, 0F);
+            this.e_3.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
             this.e_3.Text = "Years Ago";
             Binding sourceBinding_e_3 = new Binding("Font");
-            ((DependencyObject)(this.e_3)).SetBinding(Control.FontFamilyProperty, sourceBinding_e_3);
+            this.e_3.SetBinding(Control.FontFamilyProperty, sourceBinding_e_3);
             this.e_3.TextWrapping = EmptyKeys.UserInterface.Controls.TextWrapping.Wrap;
-            ((Control)(this.e_3)).FontSize = 170.6667F;
+            this.e_3.FontSize = 170.6667F;
             // e_4
             this.e_4 = new StackPanel();
             this.e_0.Children.Add(this.e_4);
-            ((UIElement)(this.e_4)).Name = "e_4";
-            ((UIElement)(this.e_4)).VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
+            this.e_4.Name = "e_4";
+            this.e_4.VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
             Grid.SetColumn(this.e_4, 1);
             Grid.SetRow(this.e_4, 1);
             
             // e_5
             this.e_5 = new TextBlock();
             this.e_4.Children.Add(this.e_5);
-            ((UIElement)(this.e_5)).Name = "e_5";
+            this.e_5.Name = "e_5";
             this.e_5.Text = "You are Dr. Emmett DeLorean. The year is 2442. Time travel is possible. You have voluntee" +
                 "red to travel back in time to collect as much dinosaur material as you can withou" +
                 "t becoming a fossil yourself.";
@@ -132,8 +132,8 @@ namespace EmptyKeys.UserInterface.Generated
             // e_6
             this.e_6 = new TextBlock();
             this.e_4.Children.Add(this.e_6);
-            ((UIElement)(this.e_6)).Name = "e_6";
-            ((UIElement)(this.e_6)).Margin = new Thickness(0F, 50F, 0F, 0F);
+            this.e_6.Name = "e_6";
+            this.e_6.Margin = new Thickness(0F, 50F, 0F, 0F);
             this.e_6.Text = "The rules are simple. While your solar-powered time machine recharges, collect what" +
                 "ever prehistoric artifacts you can find (anything gold colored). Once charged, w" +
                 "alk into it to get back home. Use your stun gun (also solar-powered) in case of " +
@@ -143,26 +143,26 @@ namespace EmptyKeys.UserInterface.Generated
             // e_7
             this.e_7 = new TextBlock();
             this.e_4.Children.Add(this.e_7);
-            ((UIElement)(this.e_7)).Name = "e_7";
-            ((UIElement)(this.e_7)).Margin = new Thickness(0F, 50F, 0F, 0F);
+            this.e_7.Name = "e_7";
+            this.e_7.Margin = new Thickness(0F, 50F, 0F, 0F);
             this.e_7.Text = "Point value breakdown:";
             this.e_7.TextWrapping = EmptyKeys.UserInterface.Controls.TextWrapping.Wrap;
             // e_8
             this.e_8 = new TextBlock();
             this.e_4.Children.Add(this.e_8);
-            ((UIElement)(this.e_8)).Name = "e_8";
+            this.e_8.Name = "e_8";
             this.e_8.Text = "Tooth (10), Bone (50), Feather (100), Feces (250), Mosquito (500), Egg (1000)";
             this.e_8.TextWrapping = EmptyKeys.UserInterface.Controls.TextWrapping.Wrap;
             // e_9
             this.e_9 = new TextBlock();
             this.e_0.Children.Add(this.e_9);
-            ((UIElement)(this.e_9)).Name = "e_9";
-            ((UIElement)(this.e_9)).Margin = new Thickness(0F, 0F, 0F, 50F);
-            ((UIElement)(this.e_9)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_9.Name = "e_9";
+            this.e_9.Margin = new Thickness(0F, 0F, 0F, 50F);
+            this.e_9.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
             Grid.SetColumn(this.e_9, 1);
             Grid.SetRow(this.e_9, 2);
             Binding sourceBinding_e_9 = new Binding("OptionsText");
-            ((DependencyObject)(this.e_9)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_9);
+            this.e_9.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_9);
             
             FontManager.Instance.AddFont("Segoe UI", 170.6667F, EmptyKeys.UserInterface.Media.FontStyle.Regular, "Segoe_UI_128_Regular");
         }

@@ -85,7 +85,7 @@ namespace EmptyKeys.UserInterface.Generated
             // e_0
             this.e_0 = new Grid();
             this.Content = this.e_0;
-            ((UIElement)(this.e_0)).Name = "e_0";
+            this.e_0.Name = "e_0";
             RowDefinition e_0_row0 = new RowDefinition();
             e_0_row0.Height = new GridLength(1, GridUnitType.Auto);
             this.e_0.RowDefinitions.Add(e_0_row0);
@@ -98,41 +98,41 @@ namespace EmptyKeys.UserInterface.Generated
             // e_1
             this.e_1 = new TextBlock();
             this.e_0.Children.Add(this.e_1);
-            ((UIElement)(this.e_1)).Name = "e_1";
-            ((UIElement)(this.e_1)).Margin = new Thickness(0F, 100F, 0F, 0F);
-            ((UIElement)(this.e_1)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
-            ((UIElement)(this.e_1)).VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
-            ((Control)(this.e_1)).FontSize = 170.6667F;
+            this.e_1.Name = "e_1";
+            this.e_1.Margin = new Thickness(0F, 100F, 0F, 0F);
+            this.e_1.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_1.VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
+            this.e_1.FontSize = 170.6667F;
             Grid.SetRow(this.e_1, 0);
             Binding sourceBinding_e_1 = new Binding("Font");
-            ((DependencyObject)(this.e_1)).SetBinding(Control.FontFamilyProperty, sourceBinding_e_1);
-            Binding dataContextBinding = new Binding("Foreground");
-            ((DependencyObject)(this.e_1)).SetBinding(Control.ForegroundProperty, dataContextBinding);
-            Binding sourceBinding_ContentBinding = new Binding("TitleText");
-            ((DependencyObject)(this.e_1)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding);
+            this.e_1.SetBinding(Control.FontFamilyProperty, sourceBinding_e_1);
+            Binding sourceBinding_e_1_Foreground = new Binding("Foreground");
+            this.e_1.SetBinding(Control.ForegroundProperty, sourceBinding_e_1_Foreground);
+            Binding sourceBinding_e_1_Text = new Binding("TitleText");
+            this.e_1.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_1_Text);
             
             // e_2
             this.e_2 = new StackPanel();
             this.e_0.Children.Add(this.e_2);
-            ((UIElement)(this.e_2)).Name = "e_2";
-            ((UIElement)(this.e_2)).Width = 1050F;
-            ((UIElement)(this.e_2)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
-            ((UIElement)(this.e_2)).VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
+            this.e_2.Name = "e_2";
+            this.e_2.Width = 1050F;
+            this.e_2.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_2.VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Bottom;
             Grid.SetRow(this.e_2, 1);
             
             // e_3
             this.e_3 = new TextBlock();
             this.e_2.Children.Add(this.e_3);
-            ((UIElement)(this.e_3)).Name = "e_3";
-            ((UIElement)(this.e_3)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_3.Name = "e_3";
+            this.e_3.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
             this.e_3.Text = "Choose your character...";
             Binding sourceBinding_e_3 = new Binding("Foreground");
-            ((DependencyObject)(this.e_3)).SetBinding(Control.ForegroundProperty, sourceBinding_e_3);
+            this.e_3.SetBinding(Control.ForegroundProperty, sourceBinding_e_3);
             // e_4
             this.e_4 = new Grid();
             this.e_2.Children.Add(this.e_4);
-            ((UIElement)(this.e_4)).Name = "e_4";
-            ((UIElement)(this.e_4)).Margin = new Thickness(0F, 50F, 0F, 0F);
+            this.e_4.Name = "e_4";
+            this.e_4.Margin = new Thickness(0F, 50F, 0F, 0F);
             ColumnDefinition e_4_col0 = new ColumnDefinition();
             e_4_col0.Width = new GridLength(1, GridUnitType.Auto);
             this.e_4.ColumnDefinitions.Add(e_4_col0);
@@ -141,126 +141,126 @@ namespace EmptyKeys.UserInterface.Generated
             // e_5
             this.e_5 = new ImageSelectionPanelUI();
             this.e_4.Children.Add(this.e_5);
-            ((UIElement)(this.e_5)).Name = "e_5";
-            ((UIElement)(this.e_5)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_5.Name = "e_5";
+            this.e_5.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
             Grid.SetColumn(this.e_5, 0);
             Binding sourceBinding_e_5 = new Binding("CharacterSelection");
-            ((DependencyObject)(this.e_5)).SetBinding(UIElement.DataContextProperty, sourceBinding_e_5);
+            this.e_5.SetBinding(UIElement.DataContextProperty, sourceBinding_e_5);
             
             // e_6
             this.e_6 = new Border();
             this.e_4.Children.Add(this.e_6);
-            ((UIElement)(this.e_6)).Name = "e_6";
-            ((UIElement)(this.e_6)).Margin = new Thickness(50F, 0F, 0F, 0F);
-            ((Control)(this.e_6)).BorderBrush = new SolidColorBrush(new ColorW(255, 255, 255, 255));
-            ((Control)(this.e_6)).BorderThickness = new Thickness(4F, 4F, 4F, 4F);
+            this.e_6.Name = "e_6";
+            this.e_6.Margin = new Thickness(50F, 0F, 0F, 0F);
+            this.e_6.BorderBrush = new SolidColorBrush(new ColorW(255, 255, 255, 255));
+            this.e_6.BorderThickness = new Thickness(4F, 4F, 4F, 4F);
             Grid.SetColumn(this.e_6, 1);
             // e_7
             this.e_7 = new StackPanel();
             this.e_6.Child = this.e_7;
-            ((UIElement)(this.e_7)).Name = "e_7";
-            ((UIElement)(this.e_7)).Margin = new Thickness(20F, 10F, 20F, 10F);
+            this.e_7.Name = "e_7";
+            this.e_7.Margin = new Thickness(20F, 10F, 20F, 10F);
             // e_8
             this.e_8 = new StackPanel();
             this.e_7.Children.Add(this.e_8);
-            ((UIElement)(this.e_8)).Name = "e_8";
+            this.e_8.Name = "e_8";
             this.e_8.Orientation = EmptyKeys.UserInterface.Orientation.Horizontal;
             // e_9
             this.e_9 = new TextBlock();
             this.e_8.Children.Add(this.e_9);
-            ((UIElement)(this.e_9)).Name = "e_9";
+            this.e_9.Name = "e_9";
             this.e_9.Text = "Description:";
             this.e_9.TextWrapping = EmptyKeys.UserInterface.Controls.TextWrapping.Wrap;
             Binding sourceBinding_e_9 = new Binding("Foreground");
-            ((DependencyObject)(this.e_9)).SetBinding(Control.ForegroundProperty, sourceBinding_e_9);
+            this.e_9.SetBinding(Control.ForegroundProperty, sourceBinding_e_9);
             // e_10
             this.e_10 = new TextBlock();
             this.e_8.Children.Add(this.e_10);
-            ((UIElement)(this.e_10)).Name = "e_10";
-            ((UIElement)(this.e_10)).Margin = new Thickness(10F, 0F, 0F, 0F);
+            this.e_10.Name = "e_10";
+            this.e_10.Margin = new Thickness(10F, 0F, 0F, 0F);
             Binding sourceBinding_e_10 = new Binding("Foreground");
-            ((DependencyObject)(this.e_10)).SetBinding(Control.ForegroundProperty, sourceBinding_e_10);
-            Binding sourceBinding_ContentBinding_1 = new Binding("CharacterSelection.SelectedItem.Tag.Description");
-            ((DependencyObject)(this.e_10)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding_1);
+            this.e_10.SetBinding(Control.ForegroundProperty, sourceBinding_e_10);
+            Binding sourceBinding_e_10_Text = new Binding("CharacterSelection.SelectedItem.Tag.Description");
+            this.e_10.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_10_Text);
             
             // e_11
             this.e_11 = new StackPanel();
             this.e_7.Children.Add(this.e_11);
-            ((UIElement)(this.e_11)).Name = "e_11";
+            this.e_11.Name = "e_11";
             this.e_11.Orientation = EmptyKeys.UserInterface.Orientation.Horizontal;
             // e_12
             this.e_12 = new TextBlock();
             this.e_11.Children.Add(this.e_12);
-            ((UIElement)(this.e_12)).Name = "e_12";
+            this.e_12.Name = "e_12";
             this.e_12.Text = "Attack:";
             Binding sourceBinding_e_12 = new Binding("Foreground");
-            ((DependencyObject)(this.e_12)).SetBinding(Control.ForegroundProperty, sourceBinding_e_12);
+            this.e_12.SetBinding(Control.ForegroundProperty, sourceBinding_e_12);
             // e_13
             this.e_13 = new TextBlock();
             this.e_11.Children.Add(this.e_13);
-            ((UIElement)(this.e_13)).Name = "e_13";
-            ((UIElement)(this.e_13)).Margin = new Thickness(10F, 0F, 0F, 0F);
+            this.e_13.Name = "e_13";
+            this.e_13.Margin = new Thickness(10F, 0F, 0F, 0F);
             Binding sourceBinding_e_13 = new Binding("Foreground");
-            ((DependencyObject)(this.e_13)).SetBinding(Control.ForegroundProperty, sourceBinding_e_13);
-            Binding sourceBinding_ContentBinding_2 = new Binding("CharacterSelection.SelectedItem.Tag.Attack");
-            ((DependencyObject)(this.e_13)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding_2);
+            this.e_13.SetBinding(Control.ForegroundProperty, sourceBinding_e_13);
+            Binding sourceBinding_e_13_Text = new Binding("CharacterSelection.SelectedItem.Tag.Attack");
+            this.e_13.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_13_Text);
             
             // e_14
             this.e_14 = new StackPanel();
             this.e_7.Children.Add(this.e_14);
-            ((UIElement)(this.e_14)).Name = "e_14";
+            this.e_14.Name = "e_14";
             this.e_14.Orientation = EmptyKeys.UserInterface.Orientation.Horizontal;
             // e_15
             this.e_15 = new TextBlock();
             this.e_14.Children.Add(this.e_15);
-            ((UIElement)(this.e_15)).Name = "e_15";
+            this.e_15.Name = "e_15";
             this.e_15.Text = "Defense:";
             Binding sourceBinding_e_15 = new Binding("Foreground");
-            ((DependencyObject)(this.e_15)).SetBinding(Control.ForegroundProperty, sourceBinding_e_15);
+            this.e_15.SetBinding(Control.ForegroundProperty, sourceBinding_e_15);
             // e_16
             this.e_16 = new TextBlock();
             this.e_14.Children.Add(this.e_16);
-            ((UIElement)(this.e_16)).Name = "e_16";
-            ((UIElement)(this.e_16)).Margin = new Thickness(10F, 0F, 0F, 0F);
+            this.e_16.Name = "e_16";
+            this.e_16.Margin = new Thickness(10F, 0F, 0F, 0F);
             Binding sourceBinding_e_16 = new Binding("Foreground");
-            ((DependencyObject)(this.e_16)).SetBinding(Control.ForegroundProperty, sourceBinding_e_16);
-            Binding sourceBinding_ContentBinding_3 = new Binding("CharacterSelection.SelectedItem.Tag.Defense");
-            ((DependencyObject)(this.e_16)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding_3);
+            this.e_16.SetBinding(Control.ForegroundProperty, sourceBinding_e_16);
+            Binding sourceBinding_e_16_Text = new Binding("CharacterSelection.SelectedItem.Tag.Defense");
+            this.e_16.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_16_Text);
             
             // e_17
             this.e_17 = new StackPanel();
             this.e_7.Children.Add(this.e_17);
-            ((UIElement)(this.e_17)).Name = "e_17";
+            this.e_17.Name = "e_17";
             this.e_17.Orientation = EmptyKeys.UserInterface.Orientation.Horizontal;
             // e_18
             this.e_18 = new TextBlock();
             this.e_17.Children.Add(this.e_18);
-            ((UIElement)(this.e_18)).Name = "e_18";
+            this.e_18.Name = "e_18";
             this.e_18.Text = "Health:";
             Binding sourceBinding_e_18 = new Binding("Foreground");
-            ((DependencyObject)(this.e_18)).SetBinding(Control.ForegroundProperty, sourceBinding_e_18);
+            this.e_18.SetBinding(Control.ForegroundProperty, sourceBinding_e_18);
             // e_19
             this.e_19 = new TextBlock();
             this.e_17.Children.Add(this.e_19);
-            ((UIElement)(this.e_19)).Name = "e_19";
-            ((UIElement)(this.e_19)).Margin = new Thickness(10F, 0F, 0F, 0F);
+            this.e_19.Name = "e_19";
+            this.e_19.Margin = new Thickness(10F, 0F, 0F, 0F);
             Binding sourceBinding_e_19 = new Binding("Foreground");
-            ((DependencyObject)(this.e_19)).SetBinding(Control.ForegroundProperty, sourceBinding_e_19);
-            Binding sourceBinding_ContentBinding_4 = new Binding("CharacterSelection.SelectedItem.Tag.Health");
-            ((DependencyObject)(this.e_19)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding_4);
+            this.e_19.SetBinding(Control.ForegroundProperty, sourceBinding_e_19);
+            Binding sourceBinding_e_19_Text = new Binding("CharacterSelection.SelectedItem.Tag.Health");
+            this.e_19.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_19_Text);
             
             // e_20
             this.e_20 = new TextBlock();
             this.e_0.Children.Add(this.e_20);
-            ((UIElement)(this.e_20)).Name = "e_20";
-            ((UIElement)(this.e_20)).Margin = new Thickness(0F, 0F, 0F, 50F);
-            ((UIElement)(this.e_20)).HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
-            ((UIElement)(this.e_20)).VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Top;
+            this.e_20.Name = "e_20";
+            this.e_20.Margin = new Thickness(0F, 0F, 0F, 50F);
+            this.e_20.HorizontalAlignment = EmptyKeys.UserInterface.HorizontalAlignment.Left;
+            this.e_20.VerticalAlignment = EmptyKeys.UserInterface.VerticalAlignment.Top;
             Grid.SetRow(this.e_20, 2);
             Binding sourceBinding_e_20 = new Binding("Foreground");
-            ((DependencyObject)(this.e_20)).SetBinding(Control.ForegroundProperty, sourceBinding_e_20);
-            Binding sourceBinding_ContentBinding_5 = new Binding("OptionsText");
-            ((DependencyObject)(this.e_20)).SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_ContentBinding_5);
+            this.e_20.SetBinding(Control.ForegroundProperty, sourceBinding_e_20);
+            Binding sourceBinding_e_20_Text = new Binding("OptionsText");
+            this.e_20.SetBinding(EmptyKeys.UserInterface.Controls.TextBlock.TextProperty, sourceBinding_e_20_Text);
             
             FontManager.Instance.AddFont("Segoe UI", 170.6667F, EmptyKeys.UserInterface.Media.FontStyle.Regular, "Segoe_UI_128_Regular");
         }

@@ -35,8 +35,8 @@ namespace EmptyKeys.UserInterface.Generated {
         
         private void InitializeComponent() {
             this.Background = new SolidColorBrush(new ColorW(255,255,255,0));
-            Binding bingind = new Binding("Windows");
-            this.SetBinding(Controls.UIRoot.OwnedWindowsContentProperty, bingind);
+            Binding binding_OwnedWindows = new Binding("Windows");
+            this.SetBinding(Controls.UIRoot.OwnedWindowsContentProperty, binding_OwnedWindows);
             InitializeElementResources(this);
             this.e_0 = new Grid();
             this.Content = e_0;

@@ -62,17 +62,17 @@ namespace EmptyKeys.UserInterface.Generated
 
         private void Initialize()
         {
-            Style t = RootStyle.CreateRootStyle();
-            t.TargetType = this.GetType();
-            this.Style = t;
+            Style style = RootStyle.CreateRootStyle();
+            style.TargetType = this.GetType();
+            this.Style = style;
             this.InitializeComponent();
         }
 
         private void InitializeComponent()
         {
             this.Background = new SolidColorBrush(new ColorW(255, 255, 255, 0));
-            Binding b = new Binding("Windows");
-            this.SetBinding(UIRoot.OwnedWindowsContentProperty, b);
+            Binding binding_OwnedWindows = new Binding("Windows");
+            this.SetBinding(UIRoot.OwnedWindowsContentProperty, binding_OwnedWindows);
             GameplayUI.InitializeElementGameplayRootResources(this);
             
 
@@ -151,12 +151,12 @@ namespace EmptyKeys.UserInterface.Generated
             this.e_1 = new HeaderedContentControl();
             this.RightPanels.Children.Add(this.e_1);
             this.e_1.Name = "e_1";
-            Style e_7 = new Style(typeof(HeaderedContentControl));
-            System.Func<UIElement, UIElement> e_7_s_S_0_ct = e_1_s_S_0_ctMethod;
-            ControlTemplate e_7_t_S_0 = new ControlTemplate(typeof(HeaderedContentControl), e_7_s_S_0_ct);
-            Setter e_7_setter_S_0 = new Setter(HeaderedContentControl.TemplateProperty, e_7_t_S_0);
-            e_7.Setters.Add(e_7_setter_S_0);
-            this.e_1.Style = e_7;
+            Style e_1_Style = new Style(typeof(HeaderedContentControl));
+            System.Func<UIElement, UIElement> e_1_s_S_0_ct = e_1_s_S_0_ctMethod;
+            ControlTemplate e_1_t_S_0 = new ControlTemplate(typeof(HeaderedContentControl), e_1_s_S_0_ct);
+            Setter e_1_setter_S_0 = new Setter(HeaderedContentControl.TemplateProperty, e_1_t_S_0);
+            e_1_Style.Setters.Add(e_1_setter_S_0);
+            this.e_1.Style = e_1_Style;
             this.e_1.Header = "Player";
             Grid.SetRow(this.e_1, 0);
             Binding e_8_b_S_0 = new Binding("PlayerVm");
@@ -222,12 +222,12 @@ namespace EmptyKeys.UserInterface.Generated
             this.RightPanels.Children.Add(this.e_18);
             this.e_18.Name = "e_18";
             this.e_18.Margin = new Thickness(0F, 10F, 0F, 0F);
-            Style e_16 = new Style(typeof(HeaderedContentControl));
-            System.Func<UIElement, UIElement> e_16_s_S_0_ct = e_18_s_S_0_ctMethod;
-            ControlTemplate e_16_t_S_0 = new ControlTemplate(typeof(HeaderedContentControl), e_16_s_S_0_ct);
-            Setter e_16_setter_S_0 = new Setter(HeaderedContentControl.TemplateProperty, e_16_t_S_0);
-            e_16.Setters.Add(e_16_setter_S_0);
-            this.e_18.Style = e_16;
+            Style e_18_Style = new Style(typeof(HeaderedContentControl));
+            System.Func<UIElement, UIElement> e_18_s_S_0_ct = e_18_s_S_0_ctMethod;
+            ControlTemplate e_18_t_S_0 = new ControlTemplate(typeof(HeaderedContentControl), e_18_s_S_0_ct);
+            Setter e_18_setter_S_0 = new Setter(HeaderedContentControl.TemplateProperty, e_18_t_S_0);
+            e_18_Style.Setters.Add(e_18_setter_S_0);
+            this.e_18.Style = e_18_Style;
             this.e_18.Header = "Logs";
             Grid.SetRow(this.e_18, 1);
             Binding e_17_b_S_0 = new Binding("Foreground");

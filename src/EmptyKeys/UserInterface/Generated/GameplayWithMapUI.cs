@@ -207,8 +207,8 @@ namespace EmptyKeys.UserInterface.Generated
 			this.e_1.Margin = new Thickness(0.0f, 10.0f, 0.0f, 0.0f);
 			Style e_1_Style = new Style(typeof(HeaderedContentControl));
 
-			var e_1_Template_e1_gen_TargetType = new Func<UIElement, UIElement>(e_1_s_S_0_ctMethod);
-			ControlTemplate e_1_Template = new ControlTemplate(typeof(HeaderedContentControl), e_1_Template_e1_gen_TargetType);
+			var e_1_TemplateFactory = new Func<UIElement, UIElement>(e_1_s_S_0_ctMethod);
+			ControlTemplate e_1_Template = new ControlTemplate(typeof(HeaderedContentControl), e_1_TemplateFactory);
 
 			var e_1_Template_Setter = new Setter(Control.TemplateProperty, e_1_Template);
 			e_1_Style.Setters.Add(e_1_Template_Setter);
@@ -232,7 +232,7 @@ namespace EmptyKeys.UserInterface.Generated
 			var e_1_Background_Binding = new Binding("Background");
 			this.e_1.SetBinding(Control.BackgroundProperty, e_1_Background_Binding);
 			this.e_7 = new Grid();
-			((ContentControl)(this.e_1)).Content = this.e_7;
+			this.e_1.Content = this.e_7;
 			this.e_7.Name = "e_7";
 
 			var e_7_gen_ColumnDefinition = new ColumnDefinition();
@@ -294,8 +294,8 @@ namespace EmptyKeys.UserInterface.Generated
 			this.e_18.Margin = new Thickness(0.0f, 10.0f, 0.0f, 0.0f);
 			Style e_18_Style = new Style(typeof(HeaderedContentControl));
 
-			var e_18_Template_e18_gen_TargetType = new Func<UIElement, UIElement>(e_18_s_S_0_ctMethod);
-			ControlTemplate e_18_Template = new ControlTemplate(typeof(HeaderedContentControl), e_18_Template_e18_gen_TargetType);
+			var e_18_TemplateFactory = new Func<UIElement, UIElement>(e_18_s_S_0_ctMethod);
+			ControlTemplate e_18_Template = new ControlTemplate(typeof(HeaderedContentControl), e_18_TemplateFactory);
 
 			var e_18_Template_Setter = new Setter(Control.TemplateProperty, e_18_Template);
 			e_18_Style.Setters.Add(e_18_Template_Setter);
@@ -316,18 +316,18 @@ namespace EmptyKeys.UserInterface.Generated
 			var e_18_Background_Binding = new Binding("Background");
 			this.e_18.SetBinding(Control.BackgroundProperty, e_18_Background_Binding);
 			this.e_24 = new ScrollViewer();
-			((ContentControl)(this.e_18)).Content = this.e_24;
+			this.e_18.Content = this.e_24;
 			this.e_24.Name = "e_24";
 			this.e_24.Margin = new Thickness(0.0f, -10.0f, -10.0f, -10.0f);
 
 			var e_24_ScrollAction_Binding = new Binding("ScrollAction");
 			this.e_24.SetBinding(ScrollViewer.ActionProperty, e_24_ScrollAction_Binding);
 			this.e_25 = new ItemsControl();
-			((ContentControl)(this.e_24)).Content = this.e_25;
+			this.e_24.Content = this.e_25;
 			this.e_25.Name = "e_25";
 
-			var e_25_ItemTemplate_Template_e25_gen_TargetType = new Func<UIElement, UIElement>(e_25_dtMethod);
-			DataTemplate e_25_ItemTemplate_Template = new DataTemplate(e_25_ItemTemplate_Template_e25_gen_TargetType);
+			var e_25_ItemTemplateFactory = new Func<UIElement, UIElement>(e_25_dtMethod);
+			DataTemplate e_25_ItemTemplate_Template = new DataTemplate(e_25_ItemTemplateFactory);
 			this.e_25.ItemTemplate = e_25_ItemTemplate_Template;
 
 			var e_25_ItemsSource_Binding = new Binding("LogMessages");

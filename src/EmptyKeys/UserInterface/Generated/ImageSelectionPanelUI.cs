@@ -17,9 +17,9 @@ namespace EmptyKeys.UserInterface.Generated
 
         public ImageSelectionPanelUI()
         {
-            Style e = EmptyKeys.UserInterface.Themes.UserControlStyle.CreateUserControlStyle();
-            e.TargetType = this.GetType();
-            this.Style = e;
+            Style style = EmptyKeys.UserInterface.Themes.UserControlStyle.CreateUserControlStyle();
+            style.TargetType = this.GetType();
+            this.Style = style;
             this.InitializeComponent();
         }
 

@@ -31,9 +31,9 @@ namespace EmptyKeys.UserInterface.Generated
 
         private void Initialize()
         {
-            Style e = EmptyKeys.UserInterface.Themes.RootStyle.CreateRootStyle();
-            e.TargetType = this.GetType();
-            this.Style = e;
+            Style style = EmptyKeys.UserInterface.Themes.RootStyle.CreateRootStyle();
+            style.TargetType = this.GetType();
+            this.Style = style;
             this.InitializeComponent();
         }
 
