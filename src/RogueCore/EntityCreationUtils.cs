@@ -22,13 +22,13 @@ namespace RogueCore
         /// </summary>
         public static ThingFactoryItem GetRandomThing(this IReadOnlyList<ThingFactoryItem> factoryItems)
         {
-            var itemList = new List<int>();
+            var weightedIndices = new List<int>();
             for (var i = 0; i < factoryItems.Count; i++)
             {
-                itemList.AddRange(Enumerable.Repeat(i, factoryItems[i].Weight));
+                weightedIndices.AddRange(Enumerable.Repeat(i, factoryItems[i].Weight));
             }
 
-            var selectedIndex = itemList.RandomElement(Nez.Random.random);
+            var selectedIndex = weightedIndices.RandomElement(Nez.Random.random);
 
             return factoryItems[selectedIndex];
         }
@@ -102,9 +102,7 @@ namespace RogueCore
             Guid id = new Guid())
         {
             var game = Core.services.GetService<IRogueMain>().Game;
-            var entity = new RogueEntity(game, id) {Name = name, Taxonomy = taxonomy, Position = position};
-
-            return entity;
+            return new RogueEntity(game, id) {Name = name, Taxonomy = taxonomy, Position = position};
         }
     }
 }

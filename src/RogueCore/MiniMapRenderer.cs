@@ -19,7 +19,7 @@ namespace RogueCore
         public MiniMapRenderer(IRogueGame game, EmptyKeys.UserInterface.Generated.GameplayWithMapUI ui) : base(1)
         {
             _game = game;
-            GetMapUiElement(ui);
+            FindMiniMapElement(ui);
         }
 
         public override void render(Scene scene)
@@ -93,7 +93,7 @@ namespace RogueCore
             return color;
         }
 
-        private void GetMapUiElement(EmptyKeys.UserInterface.Generated.GameplayWithMapUI ui)
+        private void FindMiniMapElement(EmptyKeys.UserInterface.Generated.GameplayWithMapUI ui)
         {
             // Finds the element named in settings anywhere in the UI tree. Null if no element has
             // that name.

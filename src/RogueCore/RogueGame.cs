@@ -189,14 +189,13 @@ namespace RogueCore
 
         public void Cancel()
         {
-            var systemTargetingSystem = EcsManager.GetSystem<PlayerTargetingSystem>();
-            var player = Player;
+            var targetingSystem = EcsManager.GetSystem<PlayerTargetingSystem>();
 
-            var targeting = player.GetComponent<Targeting>();
+            var targeting = Player.GetComponent<Targeting>();
 
-            if (systemTargetingSystem != null && targeting != null)
+            if (targetingSystem != null && targeting != null)
             {
-                systemTargetingSystem.CancelTargeting(targeting);
+                targetingSystem.CancelTargeting(targeting);
                 _gameplayVM.HideInfoWindow();
             }
 
@@ -338,9 +337,7 @@ namespace RogueCore
 
         private RogueMap CreateMapInternal(LevelExit fromExit = null)
         {
-            var map = CreateMap(fromExit);
-
-            return map;
+            return CreateMap(fromExit);
         }
 
         private bool InitializeLevelInternal(RogueLevel newLevel, LevelExit fromExit, out Point newPlayerPosition)
@@ -477,10 +474,10 @@ namespace RogueCore
 
             if (initializeMapResult)
             {
-                var levelExit = EcsManager.TryGetEntity(fromExit.ConnectedExitEntityId);
+                var exitEntity = EcsManager.TryGetEntity(fromExit.ConnectedExitEntityId);
 
                 // Links this exit and the exit it arrives at to each other.
-                fromExit.ConnectTo(levelExit.GetComponent<LevelExit>());
+                fromExit.ConnectTo(exitEntity.GetComponent<LevelExit>());
 
                 previousLevel.TransferPlayerEntities(Player, newLevel, newPlayerPosition);
 
@@ -579,7 +576,7 @@ namespace RogueCore
         private void OnGameplayUiLoaded(object sender, RoutedEventArgs e)
         {
             // Really hacky way to get the gameplay area
-            var uiElement = (((ContentControl)_gameplayUI).Content as Panel).Children.Flatten()
+            var uiElement = (_gameplayUI.Content as Panel).Children.Flatten()
                 .FirstOrDefault(p => p.Name == Settings.GameplayUiElement);
 
             GameplayArea = new RectangleF(uiElement.RenderPosition.X, uiElement.RenderPosition.Y, uiElement.RenderSize.Width, uiElement.RenderSize.Height);
@@ -590,24 +587,24 @@ namespace RogueCore
             float top = GameplayArea.top;
             float bottom = Screen.height - GameplayArea.bottom;
 
-            var currentMap = new Vector2(Settings.MapWidth * Settings.TileSize, Settings.MapHeight * Settings.TileSize);
+            var mapSize = new Vector2(Settings.MapWidth * Settings.TileSize, Settings.MapHeight * Settings.TileSize);
 
-            float middleX = (GameplayArea.width - currentMap.X) / 2;
-            float middleY = (GameplayArea.height - currentMap.Y) / 2;
-            var px = new RectangleF(GameplayArea.x + middleX, GameplayArea.y + middleY, currentMap.X, currentMap.Y);
+            float middleX = (GameplayArea.width - mapSize.X) / 2;
+            float middleY = (GameplayArea.height - mapSize.Y) / 2;
+            var centredMapArea = new RectangleF(GameplayArea.x + middleX, GameplayArea.y + middleY, mapSize.X, mapSize.Y);
 
             // In an axis where the map is larger than the area, the insets stay at the area's
             // edges so the camera scrolls inside it.
-            if (currentMap.X <= GameplayArea.width)
+            if (mapSize.X <= GameplayArea.width)
             {
-                left = px.left;
-                right = Screen.width - px.right;
+                left = centredMapArea.left;
+                right = Screen.width - centredMapArea.right;
             }
 
-            if (currentMap.Y <= GameplayArea.height)
+            if (mapSize.Y <= GameplayArea.height)
             {
-                top = px.top;
-                bottom = Screen.height - px.bottom;
+                top = centredMapArea.top;
+                bottom = Screen.height - centredMapArea.bottom;
             }
 
             var followCamera = new DeadzoneFollowCamera(Player, camera);
@@ -747,11 +744,11 @@ namespace RogueCore
 
                 var renderData = entity.GetComponent<RenderData>();
                 var textureFactory = Core.services.GetService<TextureFactory>();
-                var sourceRect = textureFactory.GetTextureData(renderData.ImagePath);
+                var textureData = textureFactory.GetTextureData(renderData.ImagePath);
 
                 var sprite = new RogueSpriteComponent
                 {
-                    Subtexture = sourceRect.Item1,
+                    Subtexture = textureData.Item1,
                     RenderLayer = renderData.RenderLayer,
                     Color = settings.BackgroundColor,
                     UseBackground = renderData.UseBackground

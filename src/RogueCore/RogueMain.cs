@@ -33,7 +33,7 @@ namespace RogueCore
     /// </summary>
     public abstract class RogueMain : Core, IRogueMain, IUpdatableManager
     {
-        #region Public Cosntructors and Destructors
+        #region Public Constructors and Destructors
 
         /// <summary>
         /// The base size is 1280x720 windowed. Initialize later replaces it with the settings'
@@ -42,7 +42,7 @@ namespace RogueCore
         protected RogueMain(string windowTitle, RogueSettings settings = null)
             : base(1280, 720, false, false, windowTitle, "Content")
         {
-            // With no settings passed, saved settings are loaded. The window title always
+            // With no settings passed, the default settings are used. The window title always
             // overrides Name, which the title screen shows as its heading.
             this.Settings = settings ?? RogueSettings.Load<RogueSettings>();
             this.Settings.Name = windowTitle;
@@ -341,7 +341,7 @@ namespace RogueCore
 
         #endregion
 
-        #region IUpdateableManager Methods
+        #region IUpdatableManager Methods
 
         void IUpdatableManager.update()
         {

@@ -15,7 +15,7 @@ namespace RogueCore
     /// </summary>
     public class BlankRenderer : Renderer
     {
-        #region Public Cosntructors and Destructors
+        #region Public Constructors and Destructors
 
         public BlankRenderer()
             : base(0)
@@ -41,7 +41,7 @@ namespace RogueCore
 
         private readonly IRogueGame _game;
         #endregion
-        #region Public Cosntructors and Destructors
+        #region Public Constructors and Destructors
 
         public RogueRenderer(IRogueGame game)
             : base(0)
