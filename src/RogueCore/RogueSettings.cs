@@ -17,7 +17,7 @@ namespace RogueCore
             GameplayUiElement = "GameplayWindow";
             MiniMapUiElement = "MiniMap";
             // This is a fraction of a width, not a pixel count.
-            MiniMapRelativeWith = .25f;
+            MiniMapRelativeWidth = .25f;
             DefaultFontName = "Px437_IBM_EGA8";
             DefaultFontSize = 18;
             LoadingMessage = "Generating Map...";
@@ -210,7 +210,7 @@ namespace RogueCore
         /// <summary>
         /// Gets or sets the relative width of the mini map control.
         /// </summary>
-        public float MiniMapRelativeWith { get; set; }
+        public float MiniMapRelativeWidth { get; set; }
         
         /// <summary>
         /// Gets or sets the description of the game.
@@ -259,7 +259,7 @@ namespace RogueCore
         #region Data
         
         /// <summary>
-        /// Loads a settings file <typeparamref name="T"/>.
+        /// Creates the settings <typeparamref name="T"/> with their defaults.
         /// </summary>
         /// <typeparam name="T">The settings type.</typeparam>
         public static T Load<T>() where T: RogueSettings, new()

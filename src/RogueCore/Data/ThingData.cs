@@ -24,7 +24,7 @@ namespace RogueCore.Data
             // The prefix appears only when DisplayName has text, e.g. "Sword - " before the text.
             var displayName = desc?.DisplayName.IsNullOrEmpty() == false ? $"{desc.DisplayName} - " : "";
             // Without a Description, the Taxonomy string is returned as is.
-            return desc == null ? string.Join(".", Taxonomy) : $"{displayName}{desc.DisplayText}";
+            return desc == null ? Taxonomy ?? "" : $"{displayName}{desc.DisplayText}";
         }
     }
 }

@@ -173,7 +173,7 @@ namespace RogueCore.Factories
 
                     // Integer division: a 16-pixel region gives 4 at size 64 but 1 at size 24.
                     // Sizes below the region width give 0 and use the unscaled branch.
-                    var skew = finalImageSize / width;
+                    var scale = finalImageSize / width;
 
                     // The whole atlas texture is read even though only one region is copied.
                     var rawData = new Color[texWidth * texHeight];
@@ -191,38 +191,38 @@ namespace RogueCore.Factories
                         }
                     }
 
-                    if (skew > 1)
+                    if (scale > 1)
                     {
                         // Scale the image up by repeating each pixel.
-                        var skewedAtlasArea = new Color[(width * skew) * (height * skew)];
+                        var scaledAtlasArea = new Color[(width * scale) * (height * scale)];
                         for (var x = 0; x < width; x++)
                         {
                             for (var y = 0; y < height; y++)
                             {
                                 var imageColor = atlasArea[x + (y * width)];
                                 // This is the index of the top-left cell of the pixel's
-                                // skew-by-skew block. With width 16 and skew 4, pixel (1,1) maps
+                                // scale-by-scale block. With width 16 and scale 4, pixel (1,1) maps
                                 // to 4 + 1*4*16*4 = 260.
-                                var targetX = x * skew + (y * skew * width * skew);
-                                for (var i = 0; i < skew; i++)
+                                var targetIndex = x * scale + (y * scale * width * scale);
+                                for (var i = 0; i < scale; i++)
                                 {
-                                    var targetPixelX = targetX + i;
+                                    var targetPixelX = targetIndex + i;
 
-                                    skewedAtlasArea[targetPixelX] = imageColor;
+                                    scaledAtlasArea[targetPixelX] = imageColor;
 
-                                    for (var j = 1; j < skew; j++)
+                                    for (var j = 1; j < scale; j++)
                                     {
-                                        // Each step of j moves down one scaled row of width * skew
+                                        // Each step of j moves down one scaled row of width * scale
                                         // cells.
-                                        var targetPixelY = targetPixelX + (width * skew * j);
-                                        skewedAtlasArea[targetPixelY] = imageColor;
+                                        var targetPixelY = targetPixelX + (width * scale * j);
+                                        scaledAtlasArea[targetPixelY] = imageColor;
                                     }
                                 }
                             }
                         }
                     
-                        tex = new Texture2D(Core.graphicsDevice, width * skew, height * skew);
-                        tex.SetData(skewedAtlasArea);
+                        tex = new Texture2D(Core.graphicsDevice, width * scale, height * scale);
+                        tex.SetData(scaledAtlasArea);
                     }
                     else
                     {

@@ -49,7 +49,7 @@ namespace RogueCore.Services
         {
             if (_main.GameState == GameState.Title && Input.isKeyPressed(Keys.L))
             {
-                ( _main).LoadGame();
+                _main.LoadGame();
             }
         }
 
@@ -61,7 +61,7 @@ namespace RogueCore.Services
         {
             if (_main.GameState == GameState.Title && Input.isKeyPressed(Keys.R))
             {
-                ( _main).LoadReplay();
+                _main.LoadReplay();
             }
         }
 

@@ -64,13 +64,13 @@ namespace RogueCore.Services
                 {
                     // SingleOrDefault gives null when no exit here faces that way, and throws if
                     // more than one does.
-                    LevelExit le = (from e in entity.Position.GetEntities(EntityType.Environment)
-                                    from ce in e.GetComponents<LevelExit>(false)
-                                          where direction.Equals(ce.Direction)
-                                          select ce).SingleOrDefault();
-                    if (le != null)
+                    LevelExit exit = (from e in entity.Position.GetEntities(EntityType.Environment)
+                                    from levelExit in e.GetComponents<LevelExit>(false)
+                                          where direction.Equals(levelExit.Direction)
+                                          select levelExit).SingleOrDefault();
+                    if (exit != null)
                     {
-                        _game.UpdateLevel(le);
+                        _game.UpdateLevel(exit);
                         // Taking stairs costs the same as a normal step.
                         _game.SetTimeUnits(entity.GetMoveCost());
                         result = true;
@@ -79,10 +79,10 @@ namespace RogueCore.Services
                 else
                 {
 
-                    Point offset = entity.Position + direction.GetPositionOffset(1);
+                    Point targetPosition = entity.Position + direction.GetPositionOffset(1);
                     // The target tile must lie on the map. For a width of 80, X must be 0 to 79.
                     // Off-map moves return false and spend no time.
-                    if (offset.X >= 0 && offset.Y >= 0 && offset.X < _game.CurrentLevel.Map.Width && offset.Y < _game.CurrentLevel.Map.Height)
+                    if (targetPosition.X >= 0 && targetPosition.Y >= 0 && targetPosition.X < _game.CurrentLevel.Map.Width && targetPosition.Y < _game.CurrentLevel.Map.Height)
                     {
                         // This only queues the move; the Movement component is resolved elsewhere.
                         entity.AddComponent(

@@ -61,7 +61,7 @@ namespace RogueCore.ViewModels
                 // Tiles get whole pixels. For example, 1280 px times 0.25 over an 80-wide map
                 // gives 4 px, so the mini-map is 320 wide; a 90-wide map gives 3 px and 270. The
                 // height takes the same tile size.
-                int tileSize = (int)Math.Floor(Core.graphicsDevice.Viewport.Width * _settings.MiniMapRelativeWith / this._game.CurrentLevel.Map.Width);
+                int tileSize = (int)Math.Floor(Core.graphicsDevice.Viewport.Width * _settings.MiniMapRelativeWidth / this._game.CurrentLevel.Map.Width);
                 this.MiniMapWidth = tileSize * this._game.CurrentLevel.Map.Width;
                 this.MiniMapHeight = tileSize * this._game.CurrentLevel.Map.Height;
             }
