@@ -2,6 +2,7 @@ using EmptyKeys.UserInterface.Media;
 using MelriTec;
 using Microsoft.Xna.Framework;
 using Nez;
+using RogueCore;
 using RogueCore.Factories;
 using RogueCore.Services;
 using RogueData;
@@ -249,7 +250,7 @@ namespace RogueUIData
                 i.Item.Image = null;
             }
 
-            var equipped = _inventory.GetEquippedItemsByType("all").ToList();
+            var equipped = _inventory.GetEquippedItemsByType(EntityType.All).ToList();
             // Equipped items beyond the number of slot tiles are not shown.
             var max = Math.Min(equipped.Count, _equippedBySlot.Count);
             for (int i = 0; i < max; i++)

@@ -25,7 +25,7 @@ namespace RogueData.Data
         /// The other constructor runs first, so Map and Id are set before the saved entities are
         /// placed.
         /// </summary>
-        public RogueLevel(LevelData levelData) : this(levelData.LevelName, (RogueMap)levelData.Map,
+        public RogueLevel(LevelData levelData) : this(levelData.LevelName, levelData.Map,
             levelData.Id)
         {
             var entities = levelData.Entities.ToEntities().ToList();
@@ -77,9 +77,9 @@ namespace RogueData.Data
             // Walls are rebuilt from scratch on each call so that entities that moved or were
             // removed leave no stale walls.
             PathFinder.walls.Clear();
-            foreach (var entity in GetEntities().Where(e => e.IsBlockingEnvironment()).Select(e => e.Position))
+            foreach (var position in GetEntities().Where(e => e.IsBlockingEnvironment()).Select(e => e.Position))
             {
-                PathFinder.walls.Add(entity);
+                PathFinder.walls.Add(position);
             }
         }
 

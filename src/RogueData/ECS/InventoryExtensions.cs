@@ -125,7 +125,7 @@ namespace RogueData.ECS
 
             var slot = equippable.EquippableSlots.First();
             return inventory.EquippedItemSlots.Contains(slot)
-                ? inventory.GetEquippedItemsByType("all").FirstOrDefault(i => inventory.GetSlotUsedByItem(i) == slot)
+                ? inventory.GetEquippedItemsByType(EntityType.All).FirstOrDefault(i => inventory.GetSlotUsedByItem(i) == slot)
                 : null;
         }
     }

@@ -39,9 +39,7 @@ namespace RogueData.Extensions
         /// </summary>
         public static int GetAdjustedColorValue(this byte sourceValue, float minFraction, float fraction)
         {
-            float lerpResult = Mathf.lerp(sourceValue * minFraction, sourceValue, fraction);
-            
-            return (int) lerpResult;
+            return (int) Mathf.lerp(sourceValue * minFraction, sourceValue, fraction);
         }
     }
 }

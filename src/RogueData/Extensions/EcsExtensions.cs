@@ -25,9 +25,7 @@ namespace RogueData.Extensions
         public static T Copy<T>(this T component) where T : IRogueComponent
         {
             string serialized = JsonConvert.SerializeObject(component, SerializationExtensions.SerializationSettings);
-            var deserialized = SerializationExtensions.Deserialize<T>(serialized);
-            
-            return deserialized;
+            return SerializationExtensions.Deserialize<T>(serialized);
         }
 
         public static void ProcessComponents(this IRogueEntity entity, Action<IRogueComponent> action)

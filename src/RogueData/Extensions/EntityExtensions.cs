@@ -30,10 +30,10 @@ namespace RogueData.Extensions
 
         public static bool IsRelatedTo(this IRogueEntity source, IRogueEntity target, int minScore = 1)
         {
-            float a = GetIdentifierScore(source.Name, target.Name, target.Taxonomy);
-            float b = GetIdentifierScore(source.Taxonomy, target.Name, target.Taxonomy);
+            float nameScore = GetIdentifierScore(source.Name, target.Name, target.Taxonomy);
+            float taxonomyScore = GetIdentifierScore(source.Taxonomy, target.Name, target.Taxonomy);
 
-            return a >= minScore || b >= minScore;
+            return nameScore >= minScore || taxonomyScore >= minScore;
         }
 
         public static bool IsRelatedTo(this IRogueEntity entity, string identifier, int minScore = 1)
@@ -53,7 +53,7 @@ namespace RogueData.Extensions
 
             string typeIdentifierLow = sourceIdentifier.ToLowerInvariant();
 
-            if (typeIdentifierLow == "all")
+            if (typeIdentifierLow == EntityType.All)
                 return 1f;
 
             if (targetEntityName != null && targetEntityName == typeIdentifierLow)
@@ -158,8 +158,8 @@ namespace RogueData.Extensions
 
         public static bool IsCardinalOffsetFrom(this Point source, Point target)
         {
-            Point map = source - target;
-            return map.X == 0 || map.Y == 0;
+            Point offset = source - target;
+            return offset.X == 0 || offset.Y == 0;
         }
 
         public static Vector2 ToWorldPosition(this Point mapPoint)

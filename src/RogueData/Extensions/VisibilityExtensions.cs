@@ -21,9 +21,7 @@ namespace RogueData.Extensions
         public static bool HasLineOfSight(this IRogueEntity sourceEntity, IRogueEntity targetEntity)
         {
             var positionToCheck = sourceEntity.Position.GetPointsBetween(targetEntity.Position);
-            var hasLos = positionToCheck.All(p => !sourceEntity.CanInteractWithAny(p.GetEntities(InteractionTypes.All), InteractionTypes.ViewBlocking));
-
-            return hasLos;
+            return positionToCheck.All(p => !sourceEntity.CanInteractWithAny(p.GetEntities(InteractionTypes.All), InteractionTypes.ViewBlocking));
         }
 
         /// <summary>
@@ -32,11 +30,9 @@ namespace RogueData.Extensions
         /// </summary>
         public static IRogueEntity GetClosestVisibleEntity(this IRogueEntity entity, InteractionTypes interactionTypes = InteractionTypes.All)
         {
-            var ent = entity.GetVisibleEntities(interactionTypes)
+            return entity.GetVisibleEntities(interactionTypes)
                 .OrderBy(e => entity.GetDistanceTo(e))
                 .FirstOrDefault();
-
-            return ent;
         }
 
         /// <summary>
@@ -45,13 +41,11 @@ namespace RogueData.Extensions
         /// </summary>
         public static IReadOnlyList<IRogueEntity> GetVisibleEntities(this IRogueEntity entity, InteractionTypes interactionTypes = InteractionTypes.All, int radius = 0)
         {
-            var visibleEntities = entity.GetVisibilityMap(radius)
+            return entity.GetVisibilityMap(radius)
                 .Where(vd => vd.IsVisible)
                 .SelectMany(vd => vd.MapPosition.GetEntities(interactionTypes))
                 .Except(new[] { entity })
                 .ToList();
-
-            return visibleEntities;
         }
 
         /// <summary>
@@ -61,7 +55,7 @@ namespace RogueData.Extensions
         /// </summary>
         public static bool CanSee(this IRogueEntity sourceEntity, IRogueEntity targetEntity, bool useTracking = true)
         {
-            var isCurrentlyHiddenAndIsSeen = false;
+            var isSeen = false;
 
             if (targetEntity.GetComponent<InvisibleEffect>() != null)
             {
@@ -78,18 +72,18 @@ namespace RogueData.Extensions
             {
                 if (sourceEntity.IsPlayer())
                 {
-                    isCurrentlyHiddenAndIsSeen = true;
+                    isSeen = true;
                 }
                 else
                 {
                     // With falloff on, a tile at visibility 0.25 is noticed one time in four per
                     // call.
-                    isCurrentlyHiddenAndIsSeen = Nez.Random.chance(sourceEntity.Game.Settings.UseLightFalloff ? visibilityData.Visibility : 1);
+                    isSeen = Nez.Random.chance(sourceEntity.Game.Settings.UseLightFalloff ? visibilityData.Visibility : 1);
                 }
             }
 
             // Tracking only applies when the sight check failed, and its result replaces that one.
-            if (!isCurrentlyHiddenAndIsSeen && useTracking)
+            if (!isSeen && useTracking)
             {
                 // not currently visible but was tracked?
                 var trackedPositions = new List<Point>();
@@ -106,10 +100,10 @@ namespace RogueData.Extensions
                         trackedPositions.AddRange(prevPositions);
                     }
                 }
-                isCurrentlyHiddenAndIsSeen = trackedPositions.Any(tp => tp == targetEntity.Position);
+                isSeen = trackedPositions.Any(tp => tp == targetEntity.Position);
             }
 
-            return isCurrentlyHiddenAndIsSeen;
+            return isSeen;
         }
 
         /// <summary>
@@ -251,8 +245,7 @@ namespace RogueData.Extensions
 
             double bottomRight = (col + 1d) / (row + 1d);
 
-            var projection = new Shadow(topLeft, bottomRight);
-            return projection;
+            return new Shadow(topLeft, bottomRight);
         }
     }
 

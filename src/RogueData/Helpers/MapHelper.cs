@@ -37,14 +37,14 @@ namespace RogueData.Helpers
             graph.walls.Remove(start);
             graph.walls.Remove(end);
 
-            var geometricFigure = graph.search(start, end);
-            if (geometricFigure != null)
+            var searchPath = graph.search(start, end);
+            if (searchPath != null)
             {
-                cavePath.AddRange(geometricFigure);
+                cavePath.AddRange(searchPath);
                 bool pathFormed = false;
                 int lastIndex = 0;
                 int nextPathPosition = 0;
-                int maxWidth = (int)(geometricFigure.Count * 0.25);
+                int maxWidth = (int)(searchPath.Count * 0.25);
                 var loops = 0;
                 
                 // Capped at 10 passes, so the widening may stop before reaching the end of the
@@ -52,11 +52,11 @@ namespace RogueData.Helpers
                 do
                 {
                     nextPathPosition = lastIndex + Random.nextInt(maxWidth);
-                    if (nextPathPosition >= geometricFigure.Count) nextPathPosition = geometricFigure.Count - 1;
+                    if (nextPathPosition >= searchPath.Count) nextPathPosition = searchPath.Count - 1;
 
                     for (var i = lastIndex; i < nextPathPosition; i++)
                     {
-                        var currentPos = geometricFigure[i];
+                        var currentPos = searchPath[i];
 
                         int xValue = currentPos.X;
                         // Row 0 stays in place instead of going to -1.
@@ -65,7 +65,7 @@ namespace RogueData.Helpers
                     }
 
                     lastIndex = nextPathPosition + Random.nextInt(maxWidth);
-                    pathFormed = lastIndex >= geometricFigure.Count;
+                    pathFormed = lastIndex >= searchPath.Count;
                     loops++;
                 } while (!pathFormed && loops < 10);
             }

@@ -85,8 +85,7 @@ namespace RogueData.Helpers
             // because GetPath returns empty for a null target.
             if (_foundTargetTile == null)
             {
-                IReadOnlyList<MapTile> result = new List<MapTile>();
-                return result;
+                return new List<MapTile>();
             }
             return GetPath(_sourceTile, _foundTargetTile);
         }

@@ -200,23 +200,23 @@ namespace RogueData.Maps
                         continue;
                     }
 
-                    for (var tile = 0; tile < firstConnectionTilesCount; tile++)
+                    for (var i = 0; i < firstConnectionTilesCount; i++)
                     {
-                        var tileA = firstConnectionTiles[tile];
-                        for (var tile2 = 0; tile2 < secondConnectionTilesCount; tile2++)
+                        var tileA = firstConnectionTiles[i];
+                        for (var j = 0; j < secondConnectionTilesCount; j++)
                         {
-                            var tileB = secondConnectionTiles[tile2];
+                            var tileB = secondConnectionTiles[j];
                             // Squared distance keeps the comparison in integers; tiles 3 and 4
                             // apart give 25.
-                            var distanceBetweenRegions =
+                            var squaredDistance =
                                 ((tileA.X - tileB.X) * (tileA.X - tileB.X)) +
                                 ((tileA.Y - tileB.Y) * (tileA.Y - tileB.Y));
-                            if (distanceBetweenRegions >= bestDistance && possibleConnectionFound)
+                            if (squaredDistance >= bestDistance && possibleConnectionFound)
                             {
                                 continue;
                             }
 
-                            bestDistance = distanceBetweenRegions;
+                            bestDistance = squaredDistance;
                             bestSourceTile = tileA;
                             bestTargetTile = tileB;
                             bestSourceRegion = sourceRegion;

@@ -64,14 +64,14 @@ namespace RogueData.Maps
         {
             var tile = Tiles[Width / 2][Height / 2];
 
-            var indic = 0;
-            var edgeIndic = 0;
+            var steps = 0;
+            var missesInARow = 0;
 
-            for (var numWalkable = 0; numWalkable < _desiredWalkableCount && indic < 1000; indic++)
+            for (var numWalkable = 0; numWalkable < _desiredWalkableCount && steps < 1000; steps++)
             {
                 // After more than 4 misses in a row, the walk jumps to a random unvisited non-edge
                 // tile that touches walkable ground.
-                if (edgeIndic > 4)
+                if (missesInARow > 4)
                 {
                     tile = GetTiles()
                         .Where(t => !t.IsVisited)
@@ -84,19 +84,19 @@ namespace RogueData.Maps
                 // so misses pile up until the jump.
                 if (IsEdgeTile(tile, 2))
                 {
-                    edgeIndic++;
+                    missesInARow++;
                 }
                 else
                 {
                     if (tile.IsVisited)
                     {
-                        edgeIndic++;
+                        missesInARow++;
                     }
                     else
                     {
                         tile.IsWalkable = true;
                         tile.IsVisited = true;
-                        edgeIndic = 0;
+                        missesInARow = 0;
                         numWalkable++;
                     }
 

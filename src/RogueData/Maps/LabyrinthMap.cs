@@ -44,15 +44,15 @@ namespace RogueData.Maps
             // and block overlaps.
             for (var iter = 1000; _lootRooms.Count < _numLootRooms && iter > 0; iter--)
             {
-                var randomWidth = 2;
-                var randomHeight = 2;
+                var roomWidth = 2;
+                var roomHeight = 2;
 
-                var x = Random.range(1, Width - (randomWidth) - 1);
-                var y = Random.range(1, Height - (randomHeight) - 1);
+                var x = Random.range(1, Width - (roomWidth) - 1);
+                var y = Random.range(1, Height - (roomHeight) - 1);
 
                 // SetTilesWalkable includes the right and bottom edges, so this 2x2 rect opens 3x3
                 // tiles.
-                var lootArea = new RectangleF(x, y, randomWidth, randomHeight);
+                var lootArea = new RectangleF(x, y, roomWidth, roomHeight);
                 if (lootArea.intersects(depositArea) || !_lootRooms.All(r => !r.intersects(lootArea)))
                 {
                     continue;

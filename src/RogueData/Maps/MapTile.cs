@@ -17,7 +17,7 @@ namespace RogueData.Maps
         private bool _isWalkable;
 
         /// <summary>
-        /// Define a new tile at the indiciated coordinates.
+        /// Define a new tile at the indicated coordinates.
         /// </summary>
         public MapTile(int x, int y)
         {
@@ -55,7 +55,7 @@ namespace RogueData.Maps
                 _isWalkable = value;
                 // DebugType is overwritten on every walkability change, so a value set directly
                 // lasts only until IsWalkable is next set.
-                DebugType = value ? MapTilDebugType.Room : MapTilDebugType.Wall;
+                DebugType = value ? MapTileDebugType.Room : MapTileDebugType.Wall;
             }
         }
 
@@ -81,7 +81,7 @@ namespace RogueData.Maps
         /// Flag used for testing/debugging.
         /// </summary>
         [JsonIgnore]
-        public MapTilDebugType DebugType { get; set; }
+        public MapTileDebugType DebugType { get; set; }
 
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace RogueData.Maps
         public override bool Equals(object obj) => Equals(obj as MapTile);
 
         /// <summary>
-        /// Get Hash Code for tile based soley on its Point value.
+        /// Get Hash Code for tile based solely on its Point value.
         /// </summary>
         public override int GetHashCode() => unchecked(1861411795 * -1521134295) + Point.GetHashCode();
 

@@ -118,7 +118,7 @@ namespace RogueData.Maps
         /// Integer line walk along the longer axis. Example: (0,0) to (4,2) gives
         /// (0,0),(1,1),(2,1),(3,2),(4,2). When source equals target, only the target is returned.
         /// </summary>
-        protected IReadOnlyCollection<MapTile> GetStraightPath(MapTile sourceTile, MapTile targetTile, bool gauranteeCardinalAccess)
+        protected IReadOnlyCollection<MapTile> GetStraightPath(MapTile sourceTile, MapTile targetTile, bool guaranteeCardinalAccess)
         {
             var tiles = new List<MapTile>();
             var bonusTiles = new List<MapTile>();
@@ -151,7 +151,7 @@ namespace RogueData.Maps
                 var tile = Tiles[x][y];
                 tiles.Add(tile);
                 // The DebugType marks are only what ToString draws.
-                tile.DebugType = MapTilDebugType.Path;
+                tile.DebugType = MapTileDebugType.Path;
                 
                 if (inverted) 
                 {
@@ -181,12 +181,12 @@ namespace RogueData.Maps
             // The loop adds the tile before each step, never the final one, so the target is
             // appended here.
             tiles.Add(targetTile);
-            targetTile.DebugType = MapTilDebugType.Path;
+            targetTile.DebugType = MapTileDebugType.Path;
 
             // For every diagonal step, adds the tile at (this X, previous Y) so consecutive tiles
             // also share an edge. These tiles come after the whole line, so the result is not in
             // walking order.
-            if (gauranteeCardinalAccess && tiles.Count > 1)
+            if (guaranteeCardinalAccess && tiles.Count > 1)
             {
                 for (int i = 1; i < tiles.Count; i++)
                 {
@@ -197,7 +197,7 @@ namespace RogueData.Maps
                     {
                         var bonusTile = Tiles[tile1.X][tile2.Y];
                         bonusTiles.Add(bonusTile);
-                        bonusTile.DebugType = MapTilDebugType.ExtraPath;
+                        bonusTile.DebugType = MapTileDebugType.ExtraPath;
                     }
                 }
             }
@@ -347,13 +347,13 @@ namespace RogueData.Maps
                     string printC = "";
                     switch (Tiles[x][y].DebugType)
                     {
-                        case MapTilDebugType.Wall: printC = "#";
+                        case MapTileDebugType.Wall: printC = "#";
                             break;
-                        case MapTilDebugType.Room: printC = ".";
+                        case MapTileDebugType.Room: printC = ".";
                             break;
-                        case MapTilDebugType.Path: printC = "-";
+                        case MapTileDebugType.Path: printC = "-";
                             break;
-                        case MapTilDebugType.ExtraPath: printC = "+";
+                        case MapTileDebugType.ExtraPath: printC = "+";
                             break;
                     }
                     sb.Append(printC);

@@ -10,7 +10,7 @@ namespace RogueData.Maps
     /// <summary>
     /// Labels a tile as a wall, room, path or extra path.
     /// </summary>
-    public enum MapTilDebugType
+    public enum MapTileDebugType
     {
         Wall,
         Room,
