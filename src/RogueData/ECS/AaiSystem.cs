@@ -17,11 +17,11 @@ namespace RogueData.ECS
 
         protected override void Process(IRogueEntity entity)
         {
-            var actor = entity.GetComponent<AI>();
+            var ai = entity.GetComponent<AI>();
             // Candidates come from every AiActions flag set on the AI component. GetAction may
             // return null for a flag; those are dropped before sorting by priority.
             var aiAction = ((AiActions[])Enum.GetValues(typeof(AiActions)))
-                .Where(val => actor.Actions.HasAnyFlags(val))
+                .Where(val => ai.Actions.HasAnyFlags(val))
                 .Select(val => AiAction.GetAction(val, entity))
                 .WhereNotNull()
                 .OrderByDescending(a => a.Priority)

@@ -42,7 +42,7 @@ namespace RogueData.ECS
         {
             AiAction action = null;
 
-            if (actions.HasAnyFlags<AiActions>(AiActions.Move))
+            if (actions.HasAnyFlags(AiActions.Move))
             {
                 action = new AiMoveAction(entity);
             }
@@ -127,9 +127,7 @@ namespace RogueData.ECS
 
         private bool CanAttack(IRogueEntity targetEntity)
         {
-            var canAttack = GetPossibleTargets().Contains(targetEntity);
-
-            return canAttack;
+            return GetPossibleTargets().Contains(targetEntity);
         }
 
         /// <summary>
@@ -154,10 +152,9 @@ namespace RogueData.ECS
         /// </summary>
         private IRogueEntity GetTargetEntity()
         {
-            var targetEntity = GetPossibleTargets().Select(e => new { Entity = e, Score = GetHateScore(e) })
+            return GetPossibleTargets().Select(e => new { Entity = e, Score = GetHateScore(e) })
                                         .OrderBy(t => t.Score)
                                         .LastOrDefault()?.Entity;
-            return targetEntity;
         }
 
         /// <summary>

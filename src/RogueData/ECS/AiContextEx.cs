@@ -88,14 +88,14 @@ namespace RogueData.ECS
                         break;
 
                     case Personality.Pack:
-                        var visibleEnemyPacks = context.Self.GetVisibleEntities(InteractionTypes.Damageable);
-                        var visibleEnemyLikeOnly = visibleEnemyPacks.Where(e => e.IsRelatedTo(context.Self, Relationship.Like));
+                        var visibleEntities = context.Self.GetVisibleEntities(InteractionTypes.Damageable);
+                        var visibleLikedEntities = visibleEntities.Where(e => e.IsRelatedTo(context.Self, Relationship.Like));
                         // Pack creatures attack only when at least one visible entity is liked.
                         // They then choose among the remaining visible entities that match a Hates
                         // entry.
-                        if (visibleEnemyLikeOnly.Any())
+                        if (visibleLikedEntities.Any())
                         {
-                            attackTarget = visibleEnemyPacks.Except(visibleEnemyLikeOnly).Where(e => context.Ai.Hates.Any(t => e.IsRelatedTo(t.Identifier, Relationship.Like))).GetPreferredTarget(context);
+                            attackTarget = visibleEntities.Except(visibleLikedEntities).Where(e => context.Ai.Hates.Any(t => e.IsRelatedTo(t.Identifier, Relationship.Like))).GetPreferredTarget(context);
                         }
 
                         break;
@@ -202,8 +202,8 @@ namespace RogueData.ECS
             if (context.Ai.Personality == Personality.Guard)
             {
                 var guard = context.Self.GetComponent<Guard>();
-                var attackTarget = guard.TryGetTargetEntity();
-                if (!attackTarget.IsValid())
+                var guardedEntity = guard.TryGetTargetEntity();
+                if (!guardedEntity.IsValid())
                 {
                     // A guard without a valid charge adopts the first visible entity related to
                     // its Identifier. It then falls through to a random move this turn.
@@ -213,9 +213,9 @@ namespace RogueData.ECS
                         guard.TargetId = newGuardedEntity.Id;
                     }
                 }
-                else if (context.Self.GetDistanceTo(attackTarget) >= guard.Radius)
+                else if (context.Self.GetDistanceTo(guardedEntity) >= guard.Radius)
                 {
-                    context.MoveDirection = context.Self.GetDirectionTowards(attackTarget);
+                    context.MoveDirection = context.Self.GetDirectionTowards(guardedEntity);
                 }
             }
 

@@ -10,9 +10,9 @@ namespace RogueData.ECS
         public int Value { get; set; }
     }
 
-    public static class StatTransferExtensions
+    public static class AttributeTransferExtensions
     {
-        public static void TranserStat(this IRogueEntity from, IRogueEntity to, AttributeType type, int value)
+        public static void TransferStat(this IRogueEntity from, IRogueEntity to, AttributeType type, int value)
         {
             // Added to the source entity. It keeps references to both entities' Attributes
             // components, not copies of their values.

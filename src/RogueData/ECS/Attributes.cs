@@ -96,13 +96,13 @@ namespace RogueData.ECS
         public static int TotalAttack(this IRogueEntity entity)
         {
             var attributes = entity.GetComponent<Attributes>();
-            var getTotalAttributeValueForType = entity.GetTotalAttributeValueForType(AttributeType.Attack);
+            var totalAttack = entity.GetTotalAttributeValueForType(AttributeType.Attack);
             if (!attributes.HealthAffectsAttack)
             {
-                return getTotalAttributeValueForType;
+                return totalAttack;
             }
 
-            return attributes.GetHealthAdjustedValue(getTotalAttributeValueForType);
+            return attributes.GetHealthAdjustedValue(totalAttack);
         }
 
         public static int BaseDefense(this IRogueEntity entity)

@@ -35,12 +35,12 @@ namespace RogueData.ECS
             // and 15. The stats changed may belong to other entities.
             for (var i = 0; i < transfers.Count; i++)
             {
-                var adjustment = transfers[i];
-                var fromValue = adjustment.FromStats.GetAttributeValueForType(adjustment.Type) - adjustment.Value;
-                var toValue = adjustment.ToStats.GetAttributeValueForType(adjustment.Type) + adjustment.Value;
-                adjustment.FromStats.SetAttributeValueForType(adjustment.Type, fromValue);
-                adjustment.ToStats.SetAttributeValueForType(adjustment.Type, toValue);
-                entity.RemoveComponent(adjustment);
+                var transfer = transfers[i];
+                var fromValue = transfer.FromStats.GetAttributeValueForType(transfer.Type) - transfer.Value;
+                var toValue = transfer.ToStats.GetAttributeValueForType(transfer.Type) + transfer.Value;
+                transfer.FromStats.SetAttributeValueForType(transfer.Type, fromValue);
+                transfer.ToStats.SetAttributeValueForType(transfer.Type, toValue);
+                entity.RemoveComponent(transfer);
             }
 
             for (var i = 0; i < incrementers.Count; i++)

@@ -29,9 +29,9 @@ namespace RogueData.ECS
             #region handle level exit
 
             var interactingEntities = entity.Position.GetEntities();
-            var stairsUp = interactingEntities.FirstOrDefault(e => e.HasComponent<LevelExit>());
-            if (stairsUp != null) {
-                RogueDirections direction = stairsUp.GetComponent<LevelExit>().Direction;
+            var exitEntity = interactingEntities.FirstOrDefault(e => e.HasComponent<LevelExit>());
+            if (exitEntity != null) {
+                RogueDirections direction = exitEntity.GetComponent<LevelExit>().Direction;
                 // Only a downward exit is taken. Other exit directions under the entity fall
                 // through to the later choices.
                 if (direction == RogueDirections.Down) {
@@ -84,9 +84,9 @@ namespace RogueData.ECS
             #region handle level exit
 
             if (!hasMoved) {
-                var levelUp = entity.Game.EcsManager.GetComponentsOfType<LevelExit>().FirstOrDefault(le => le.Direction == RogueDirections.Down);
-                if (levelUp != null) {
-                    IReadOnlyList<MapTile> path = _pathfinderHelper.AStarSearch(entity, levelUp.Entity);
+                var downExit = entity.Game.EcsManager.GetComponentsOfType<LevelExit>().FirstOrDefault(le => le.Direction == RogueDirections.Down);
+                if (downExit != null) {
+                    IReadOnlyList<MapTile> path = _pathfinderHelper.AStarSearch(entity, downExit.Entity);
                     if (path.Any()) {
                         var direction = entity.GetDirectionTowards(path.First().Point);
                         hasMoved = _inputManager.HandleDirection(direction, entity);

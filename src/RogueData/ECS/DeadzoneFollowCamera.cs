@@ -11,11 +11,11 @@ namespace RogueData.ECS
     /// </summary>
     public class DeadzoneFollowCamera : Component, IUpdatable
     {
-        private readonly global::Nez.Camera _camera;
+        private readonly Camera _camera;
         private readonly Collider _collider;
         private readonly IRogueGame _game;
 
-        public DeadzoneFollowCamera(IRogueEntity player, global::Nez.Camera camera)
+        public DeadzoneFollowCamera(IRogueEntity player, Camera camera)
         {
             _game = player.Game;
             _camera = camera;

@@ -40,9 +40,9 @@ namespace RogueData.ECS
 		/// </summary>
 		public static float GetTotalVisibility(this Display display)
 		{
-			var service = Core.services.GetService<RogueCore.RogueSettings>();
-			var minVisibility = service.MinimumVisibility;
-			var visitedVisibility = Math.Max(minVisibility, service.VisitedVisibility);
+			var settings = Core.services.GetService<RogueCore.RogueSettings>();
+			var minVisibility = settings.MinimumVisibility;
+			var visitedVisibility = Math.Max(minVisibility, settings.VisitedVisibility);
 			var baseVisibility = display.IsVisited ? visitedVisibility : minVisibility;
 			return (!display.IsVisible) ?
 				baseVisibility : 

@@ -23,13 +23,13 @@ namespace RogueData.ECS
         private void SetColorFromVisibility(IRogueEntity entity, Display display) {
             // An invisible entity always uses a fixed low visibility of 0.1.
             var visibility = display.Entity.GetComponent<InvisibleEffect>() == null ? display.GetTotalVisibility() : 0.1f;
-            Color displayred = display.SpriteColor;
+            Color spriteColor = display.SpriteColor;
 
             // Each channel moves from the background colour toward the sprite colour. With
             // background R 0, sprite R 200 and visibility 0.5, R becomes 100.
-            var colR = (int) Mathf.lerp(Game.Settings.BackgroundColor.R, displayred.R, visibility);
-            var colG = (int) Mathf.lerp(Game.Settings.BackgroundColor.G, displayred.G, visibility);
-            var colB = (int) Mathf.lerp(Game.Settings.BackgroundColor.B, displayred.B, visibility);
+            var colR = (int) Mathf.lerp(Game.Settings.BackgroundColor.R, spriteColor.R, visibility);
+            var colG = (int) Mathf.lerp(Game.Settings.BackgroundColor.G, spriteColor.G, visibility);
+            var colB = (int) Mathf.lerp(Game.Settings.BackgroundColor.B, spriteColor.B, visibility);
             // The sprite is fully opaque at any visibility above 0. At zero it is fully
             // transparent.
             var colA = visibility > 0 ? 255 : 0;

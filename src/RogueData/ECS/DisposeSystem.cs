@@ -18,7 +18,7 @@ namespace RogueData.ECS
             // check skips it if it is already gone.
             if (entity.HasComponent<ExplosionEffect>(false)) {
                 destroy = false;
-                Core.schedule(0.0f, timer2 => {
+                Core.schedule(0.0f, timer => {
                     if (entity.IsEnabled)
                         entity.Destroy();
                 });

@@ -90,7 +90,7 @@ namespace RogueData.ECS
 
         /// <summary>
         /// Determines how often the NPC will "remember" entities it has seen.
-        /// A high wisdom value means the npc will remember seen entities. A low wisdom value lowers the chance the npc will
+        /// A high intelligence value means the npc will remember seen entities. A low intelligence value lowers the chance the npc will
         /// remember seen entities.
         /// </summary>
         public float Intelligence { get; set; }
