@@ -48,7 +48,7 @@ namespace RogueData.ECS
 
             IReadOnlyList<StatusEffect> statusEffects = entity.GetComponents<StatusEffect>(false);
             // Colour is updated only if the entity had status effects at the start.
-            var lastDisplayRestored = statusEffects.Any();
+            var hadStatusEffects = statusEffects.Any();
 
             foreach (StatusEffect statusEffect in statusEffects)
                 if (statusEffect.CheckActivator()) {
@@ -57,12 +57,12 @@ namespace RogueData.ECS
                 } else if (statusEffect.DisplayText.IsNotNullAndAny())
                     entity.LogMessage(entity.DisplayName() + " is " + statusEffect.DisplayText);
 
-            if (lastDisplayRestored) {
+            if (hadStatusEffects) {
                 // The list is read again because effects may have gone. The last remaining effect
                 // sets the colour, and the colour is reset when none are left.
-                var lastStatus = entity.GetComponents<StatusEffect>(false);
-                if (lastStatus.Any())
-                    entity.GetComponent<Display>().SpriteColor = lastStatus.Last().EffectColor;
+                var remainingStatusEffects = entity.GetComponents<StatusEffect>(false);
+                if (remainingStatusEffects.Any())
+                    entity.GetComponent<Display>().SpriteColor = remainingStatusEffects.Last().EffectColor;
                 else
                     entity.ResetColor();
             }

@@ -23,18 +23,18 @@ namespace RogueData.ECS
 			{
 				var freePoints = new List<Point>();
 
-				for (var first = -1; first <= 1; ++first)
+				for (var dx = -1; dx <= 1; ++dx)
 				{
-					for (var second = -1; second <= 1; ++second)
+					for (var dy = -1; dy <= 1; ++dy)
 					{
-						if (first != 0 || second != 0)
+						if (dx != 0 || dy != 0)
 						{
-							var direction = new Point(first, second);
+							var direction = new Point(dx, dy);
 							var point = spawnerEntity.Position + direction;
 
 							if (!point.IsOutsideMap() && point.GetEntities().All(e => e.IsInteractionTypeOf(InteractionTypes.PassThrough)))
 							{
-								freePoints.Add(spawnerEntity.Position + direction);
+								freePoints.Add(point);
 							}
 						}
 					}

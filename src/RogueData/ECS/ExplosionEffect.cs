@@ -20,7 +20,7 @@ namespace RogueData.ECS
 		[JsonConverter(typeof(ColorKeyConverter))]
 		public Color Color { get; set; }
 
-		private IReadOnlyList<IGrouping<float, VisibilityData>> _visibilityMap;
+		private IReadOnlyList<IGrouping<float, VisibilityData>> _rings;
 		private Vector2 _position;
 		private float _maxDistance;
 		private int _maxFrames;
@@ -37,14 +37,14 @@ namespace RogueData.ECS
 			_position = Entity.Position.ToWorldPosition();
 			// Tiles within Radius + 1 are grouped into rings by rounded distance from the centre
 			// and sorted nearest first. Each ring is one frame.
-			_visibilityMap = Entity
+			_rings = Entity
 				.GetVisibilityMap(Radius + 1)
 				.GroupBy(vd => (float)Math.Round(vd.MapPosition.GetDistanceTo(Entity.Position)))
 				.OrderBy(grp => grp.Key)
 				.ToList();
 
-			_maxDistance = _visibilityMap.Max(g => g.Key);
-			_maxFrames = _visibilityMap.Count;
+			_maxDistance = _rings.Max(g => g.Key);
+			_maxFrames = _rings.Count;
 			_transparentColor = new Color(Color, 0.1f);
 		}
 		public override void render(Graphics graphics, Camera camera)
@@ -53,15 +53,15 @@ namespace RogueData.ECS
 			{
 				// Frame n draws rings 0 through n, so earlier rings stay on screen while the blast
 				// grows.
-				foreach (var visibilityData in _visibilityMap.Take(_frames + 1))
+				foreach (var ring in _rings.Take(_frames + 1))
 				{
-					for (var i = 0; i < visibilityData.Count(); i++)
+					for (var i = 0; i < ring.Count(); i++)
 					{
-						var visibility = visibilityData.ElementAt(i);
+						var visibility = ring.ElementAt(i);
 
 						if (visibility.IsVisible)
 						{
-							var distance = visibilityData.Key;
+							var distance = ring.Key;
 							// Ring 0 gets alpha 1 and the farthest ring gets 0. For example,
 							// distance 2 with a maximum of 4 gives 0.5.
 							var alpha = (1f - (distance / _maxDistance));

@@ -59,11 +59,11 @@ namespace RogueData.ECS
 		public bool TryEquipItem(IRogueEntity item)
 		{
 			bool equipped = false;
-			var comp = item.GetComponent<Equippable>();
+			var equippable = item.GetComponent<Equippable>();
 
-			if (comp != null)
+			if (equippable != null)
 			{
-				var slots = comp.EquippableSlots.ToList();
+				var slots = equippable.EquippableSlots.ToList();
 				// A free slot of this inventory is preferred. If none is free, the first listed slot
 				// is taken and its current item is unequipped.
 				var slot = slots.FirstOrDefault(s => EquippedItemSlots.Contains(s) && IsEquippedSlotAvailable(s)) ?? slots.First();
@@ -302,11 +302,11 @@ namespace RogueData.ECS
 					// gives 20. An unparsable count leaves quantity at 0.
 					if (thingName.IndexOf(':') != -1)
 					{
-						var things = thing.Split(':');
+						var parts = thing.Split(':');
 
-						int.TryParse(things[1], out quantity);
+						int.TryParse(parts[1], out quantity);
 
-						thingName = things[0];
+						thingName = parts[0];
 					}
 					// create the item
 					var entity = game.Game.AddEntityFromThing(thingName);

@@ -83,10 +83,10 @@ namespace RogueData.ECS
 					.Where(a => !a.IsActivated)
 					.Where(a => entity.IsRelatedTo(a.ActivatedByIdentifier));
 
-				foreach (var target in activators)
+				foreach (var activator in activators)
 				{
-					target.IsActivated = true;
-					target.ActivatedByEntityId = entity.Id;
+					activator.IsActivated = true;
+					activator.ActivatedByEntityId = entity.Id;
 				}
 			}
 

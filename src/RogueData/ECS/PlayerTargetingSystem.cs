@@ -16,7 +16,7 @@ namespace RogueData.ECS
 	/// </summary>
 	public class PlayerTargetingSystem : RogueUpdateSystem
 	{
-		private readonly Color _attackColor = global::Microsoft.Xna.Framework.Color.OrangeRed;
+		private readonly Color _attackColor = Color.OrangeRed;
 		private readonly Color _defaultColor;
 		private readonly Inputs _inputs;
 		/// <summary>
@@ -156,7 +156,7 @@ namespace RogueData.ECS
 			{
 				var entityInfo = entity.DisplayName() + (entity.IsStunned() ? "<Stunned>" : "");
 				messages.Add(entityInfo);
-				if (entity.GetComponent<Attributes>() != null && entity.IsRelatedTo(RogueCore.EntityType.Character))
+				if (entity.GetComponent<Attributes>() != null && entity.IsRelatedTo(EntityType.Character))
 				{
 					messages.Add(string.Format("Attack: {0}", entity.TotalAttack()));
 					messages.Add(string.Format("Defense: {0}", entity.TotalDefense()));
@@ -182,10 +182,10 @@ namespace RogueData.ECS
 				if (entities.Count > 1)
 					messages.Add(" ");
 			}
-			var size = Game.Settings.TileSize/2f;
-			// Places the window below and right of the first entity: with TileSize 32, size is 16
+			var halfTileSize = Game.Settings.TileSize/2f;
+			// Places the window below and right of the first entity: with TileSize 32, halfTileSize is 16
 			// and the offset is (4, 16).
-			var screenPosition = entities.First().GetScreenPosition().ToVector2() + new Vector2(size/4f, size);
+			var screenPosition = entities.First().GetScreenPosition().ToVector2() + new Vector2(halfTileSize/4f, halfTileSize);
 
 			Game.ShowInfoWindow(messages, screenPosition, WindowLifetime.UntilClosed);
 		}
@@ -259,7 +259,7 @@ namespace RogueData.ECS
 		private void ProcessRangedAttack(IRogueEntity entity, Targeting targeting)
 		{
 			var inventory = entity.GetComponent<Inventory>();
-			var ammo = inventory?.GetEquippedItemsByType(RogueCore.EntityType.Ammo) ?? Enumerable.Empty<IRogueEntity>();
+			var ammo = inventory?.GetEquippedItemsByType(EntityType.Ammo) ?? Enumerable.Empty<IRogueEntity>();
 			if ((inventory != null) && ammo.Any())
 			{
 				var expectedTarget = targeting.TryGetTargetedEntity(InteractionTypes.Damageable);

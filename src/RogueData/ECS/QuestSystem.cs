@@ -72,21 +72,21 @@ namespace RogueData.ECS
 		private void CheckForAcceptQuest()
 		{
 			// Covers every quest with an open message, not just this entity's.
-			var questMessages = _questsById.Values.Where(q => q.ShowMessage);
-			if (questMessages.Any())
+			var questsShowingMessage = _questsById.Values.Where(q => q.ShowMessage);
+			if (questsShowingMessage.Any())
 				if (_inputs.Everything.IsPressed() || _inputs.Cancel.IsPressed())
 				{
-					foreach (var questMessage in questMessages)
+					foreach (var quest in questsShowingMessage)
 					{
 						// Only a NotStarted quest is accepted; closing a Started or Completed message
 						// just dismisses it. Cancel accepts too.
-						if (questMessage.ProgressState == QuestProgress.NotStarted)
+						if (quest.ProgressState == QuestProgress.NotStarted)
 						{
-							var questTracker = questMessage.CreateQuestTracker();
+							var questTracker = quest.CreateQuestTracker();
 							Game.Player.AddComponent(questTracker);
-							questMessage.ProgressState = QuestProgress.Started;
+							quest.ProgressState = QuestProgress.Started;
 						}
-						questMessage.ShowMessage = false;
+						quest.ShowMessage = false;
 					}
 					Game.HideInfoWindow();
 					Game.IsPaused = false;

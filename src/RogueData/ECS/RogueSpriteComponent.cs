@@ -47,7 +47,7 @@ namespace RogueData.ECS
             return IsVisible;
         }
 
-        public override void render(Nez.Graphics graphics, Camera camera)
+        public override void render(Graphics graphics, Camera camera)
         {
             // Disabled or fully transparent sprites draw nothing, background included.
             if (!IsEnabled || Color.A == 0) return;

@@ -27,10 +27,10 @@ namespace RogueData.ECS
 				}
 			}
 
-			var effects = entity.GetComponents<EffectSpawner>(false).ToList();
-			for (var i = 0; i < effects.Count; i++)
+			var effectSpawners = entity.GetComponents<EffectSpawner>(false).ToList();
+			for (var i = 0; i < effectSpawners.Count; i++)
 			{
-				EffectSpawner spawner = effects[i];
+				EffectSpawner spawner = effectSpawners[i];
 				if (spawner.CheckActivator())
 					spawner.Activate();
 			}

@@ -12,7 +12,7 @@ namespace RogueData.ECS
     public class VisSimpleSystem : RogueSystem
     {
         private readonly float _minVisibility;
-        private readonly List<Display> _lastDisplayables = new List<Display>();
+        private readonly List<Display> _lastDisplays = new List<Display>();
 
         public VisSimpleSystem(IRogueGame game) :
             base(game, EcsMatcherType.All, typeof(Display))
@@ -27,11 +27,11 @@ namespace RogueData.ECS
             if (_minVisibility == 1 || !entity.IsPlayer())
                 return;
 
-            foreach (Display display in _lastDisplayables)
+            foreach (Display display in _lastDisplays)
             {
                 display.Visibility = 0;
             }
-            _lastDisplayables.Clear();
+            _lastDisplays.Clear();
 
             var entities = entity.GetSurroundingEntities(InteractionTypes.All, radius: entity.Awareness());
 
@@ -42,7 +42,7 @@ namespace RogueData.ECS
                 {
                     // Plain Add, so a display reached twice is listed twice; resetting it twice is
                     // harmless.
-                    _lastDisplayables.Add(display);
+                    _lastDisplays.Add(display);
                     display.Visibility = 1;
                     
                     // Only environment entities are remembered as visited; others are lit only.

@@ -45,12 +45,12 @@ namespace RogueData.ECS.Components
         {
             if (DrawAttackLine)
             {
-                var playerTarget = Entity.GetComponent<Combat>()?.TargetId.TryGetEntity();
+                var combatTarget = Entity.GetComponent<Combat>()?.TargetId.TryGetEntity();
                 // If there is no Combat component or the target id does not resolve, nothing is
                 // drawn.
-                if (playerTarget == null) return;
+                if (combatTarget == null) return;
 
-                graphics.DrawLineBetween(Entity.Position,playerTarget.Position, _tileSize, _debugColor);
+                graphics.DrawLineBetween(Entity.Position,combatTarget.Position, _tileSize, _debugColor);
             }
             else
             {
@@ -65,11 +65,11 @@ namespace RogueData.ECS.Components
 
         private IRogueEntity GetTargetEntity()
         {
-            var niceName = TargetEntityName;
-            var results = Entity.Game.EcsManager.GetComponentsOfType<DebugTarget>();
+            var targetName = TargetEntityName;
+            var debugTargets = Entity.Game.EcsManager.GetComponentsOfType<DebugTarget>();
             // The first DebugTarget whose name or taxonomy scores above zero against
             // TargetEntityName wins.
-            var target = results.FirstOrDefault(c => niceName.GetIdentifierScore(c.Entity.Name, c.Entity.Taxonomy) > 0);
+            var target = debugTargets.FirstOrDefault(c => targetName.GetIdentifierScore(c.Entity.Name, c.Entity.Taxonomy) > 0);
 
             return target?.Entity;
         }
